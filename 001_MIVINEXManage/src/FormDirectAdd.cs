@@ -4,8 +4,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Paway.Helper;
-using Paway.Utils;
 using MIVINEXManage.Service;
 using MIVINEXModels;
 using System.Collections.Specialized;

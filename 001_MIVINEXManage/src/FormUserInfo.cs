@@ -1,9 +1,4 @@
-using Paway.Helper;
-using Paway.Utils;
-using Paway.Utils.DFS;
-using Paway.Web;
 using Paway.Windows.Forms;
-using PCheachCls.Thrift.Service;
 using MIVINEXModels;
 using System;
 using System.IO;

@@ -1,0 +1,9 @@
+namespace MIVINEXModels
+{
+    /// <summary>
+    /// 通知消息
+    /// </summary>
+    public class qc_notifymessage
+    {
+    }
+}

@@ -1,0 +1,188 @@
+// Stand-in for the web server that MIVINEXManage calls: the api/* handler. It answers every
+// call of the client from data kept in memory, seeded from seed.json at start.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Json;
+using System.Text;
+using System.Web;
+using MIVINEX.Common;
+using MIVINEXModels;
+using Newtonsoft.Json;
+
+namespace MIVINEXServer
+{
+    /// <summary>A school–teacher link, as the data file holds it.</summary>
+    public class SchoolTeacher
+    {
+        public string SchoolCode { get; set; }
+        public string UserCode { get; set; }
+        public string IsManager { get; set; }
+        public string ApproveStatus { get; set; }
+    }
+
+    /// <summary>Everything the server keeps.</summary>
+    public class Data
+    {
+        public List<qc_User> Users = new List<qc_User>();
+        public List<qc_User_Ext> UserExts = new List<qc_User_Ext>();
+        public List<qc_webschool> Schools = new List<qc_webschool>();
+        public List<SchoolTeacher> SchoolTeachers = new List<SchoolTeacher>();
+        public List<qc_educationtype> EducationTypes = new List<qc_educationtype>();
+        public List<qc_Grade> Grades = new List<qc_Grade>();
+        public List<qc_Course> Courses = new List<qc_Course>();
+        public List<qc_gradecourse> GradeCourses = new List<qc_gradecourse>();
+        public List<qc_Knowledge> Knowledges = new List<qc_Knowledge>();
+        public List<qc_VideoType> VideoTypes = new List<qc_VideoType>();
+        public List<qc_PaperTypes> PaperTypes = new List<qc_PaperTypes>();
+        public List<qc_PaperVersions> PaperVersions = new List<qc_PaperVersions>();
+        public List<qc_QuestionType> QuestionTypes = new List<qc_QuestionType>();
+    }
+
+    /// <summary>One reference dictionary: list, single, save (key|name, or 0|… for a repeated name) and delete.</summary>
+    public class Dict<T> where T : class
+    {
+        private readonly List<T> items;
+        private readonly Func<T, string> key;
+        private readonly Action<T, string> setKey;
+        private readonly Func<T, string> name;
+        private readonly string prefix;
+
+        public Dict(List<T> items, string prefix, Func<T, string> key, Action<T, string> setKey, Func<T, string> name)
+        {
+            this.items = items; this.prefix = prefix; this.key = key; this.setKey = setKey; this.name = name;
+        }
+
+        public void Register(Dictionary<string, Action<HttpContext, string>> routes, string list, string single, string post, string delete)
+        {
+            routes[list.ToLowerInvariant()] = (c, t) => Api.Json(c, items);
+            routes[single.ToLowerInvariant()] = (c, t) => Api.Json(c, Find(c.Request["keyCode"]));
+            routes[post.ToLowerInvariant()] = (c, t) => Api.Text(c, Save(Api.Read<T>(c)));
+            routes[delete.ToLowerInvariant()] = (c, t) => Api.Text(c, items.RemoveAll(i => key(i) == c.Request["id"]) > 0 ? "删除成功" : "删除失败：数据不存在");
+        }
+
+        private T Find(string code)
+        {
+            return items.FirstOrDefault(i => key(i) == code);
+        }
+
+        private string Save(T item)
+        {
+            T old = Find(key(item));
+            if (string.IsNullOrEmpty(key(item)) || key(item) == "0" || old == null)
+            {
+                if (items.Any(i => name(i) == name(item))) return "0|" + name(item) + "已存在";
+                setKey(item, Api.NewCode(prefix));
+                items.Add(item);
+            }
+            else
+            {
+                items[items.IndexOf(old)] = item;
+            }
+            return key(item) + "|" + name(item);
+        }
+    }
+
+    public class ApiHandler : IHttpHandler
+    {
+        public bool IsReusable { get { return true; } }
+
+        public void ProcessRequest(HttpContext context)
+        {
+            // api/{area}/{controller}/{action}[/{id}]
+            string[] seg = context.Request.Path.Trim('/').Split('/');
+            string action = seg.Length > 3 ? seg[3].ToLowerInvariant() : "";
+            string tail = seg.Length > 4 ? HttpUtility.UrlDecode(seg[4]) : "";
+            Action<HttpContext, string> route;
+            lock (Api.Sync)
+            {
+                if (Api.Routes.TryGetValue(action, out route)) route(context, tail);
+                else { context.Response.StatusCode = 404; Api.Text(context, "unknown call " + action); }
+            }
+        }
+    }
+
+    public static class Api
+    {
+        public static readonly object Sync = new object();
+        public static readonly Dictionary<string, Action<HttpContext, string>> Routes = new Dictionary<string, Action<HttpContext, string>>();
+        public static Data D;
+        private static int seq = 1000;
+
+        static Api()
+        {
+            D = JsonConvert.DeserializeObject<Data>(File.ReadAllText(HttpRuntime.AppDomainAppPath + "seed.json"));
+            new Dict<qc_educationtype>(D.EducationTypes, "E", x => x.typeCode, (x, k) => x.typeCode = k, x => x.typeName)
+                .Register(Routes, "GetEducationType", "GetEducationTypeSingle", "PostEducationType", "DeleteEducationType");
+            new Dict<qc_Grade>(D.Grades, "G", x => x.GradeCode, (x, k) => x.GradeCode = k, x => x.GradeName)
+                .Register(Routes, "GetGrade", "GetGradeSingle", "PostGrade", "DeleteGrade");
+            new Dict<qc_Course>(D.Courses, "C", x => x.CourseCode, (x, k) => x.CourseCode = k, x => x.CourseName)
+                .Register(Routes, "GetCourse", "GetCourseSingle", "PostCourse", "DeleteCourse");
+            new Dict<qc_Knowledge>(D.Knowledges, "", x => x.ID.ToString(), (x, k) => x.ID = long.Parse(k), x => x.Knowledge)
+                .Register(Routes, "GetKnowledge", "GetKnowledgeSingle", "PostKnowledge", "DeleteKnowledge");
+            new Dict<qc_VideoType>(D.VideoTypes, "V", x => x.VideoTypeCode, (x, k) => x.VideoTypeCode = k, x => x.VideoTypeName)
+                .Register(Routes, "GetVideoType", "GetVideoTypeSingle", "PostVideoType", "DeleteVideoType");
+            new Dict<qc_PaperTypes>(D.PaperTypes, "PT", x => x.TypesCode, (x, k) => x.TypesCode = k, x => x.TypesName)
+                .Register(Routes, "GetPaperTypes", "GetPaperTypesSingle", "PostPaperTypes", "DeletePaperTypes");
+            new Dict<qc_PaperVersions>(D.PaperVersions, "PV", x => x.VersionCode, (x, k) => x.VersionCode = k, x => x.VersionName)
+                .Register(Routes, "GetPaperVersions", "GetPaperVersionsSingle", "PostPaperVersions", "DeletePaperVersions");
+            new Dict<qc_QuestionType>(D.QuestionTypes, "Q", x => x.QuestionTypeCode, (x, k) => x.QuestionTypeCode = k, x => x.QuestionTypeName)
+                .Register(Routes, "GetQuestionType", "GetQuestionTypesSingle", "PostQuestionTypes", "DeleteQuestionTypes");
+
+            Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
+            Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
+            Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
+            Routes["getgradecourse"] = (c, t) => Json(c, D.GradeCourses.Where(x => string.IsNullOrEmpty(c.Request["gradeCode"]) || x.gradeCode == c.Request["gradeCode"]));
+            Routes["postgradecourse"] = (c, t) => Text(c, ToggleGradeCourse(Read<qc_gradecourse>(c)));
+        }
+
+        /// <summary>The user whose code or name is given, when the MD5 of the password matches.</summary>
+        private static qc_User SignIn(string user, string pass)
+        {
+            string hash = new Identify().MD5String(pass ?? "");
+            return D.Users.FirstOrDefault(u => (u.UserCode == user || u.UserName == user) && u.Pass == hash);
+        }
+
+        /// <summary>"schoolCode|isManager" of the user's web school, or "".</summary>
+        private static string SchoolCodeOf(qc_User user)
+        {
+            SchoolTeacher link = user == null ? null : D.SchoolTeachers.FirstOrDefault(x => x.UserCode == user.UserCode);
+            return link == null ? "" : link.SchoolCode + "|" + link.IsManager;
+        }
+
+        /// <summary>Adds a missing grade–course link, removes an existing one.</summary>
+        private static string ToggleGradeCourse(qc_gradecourse link)
+        {
+            if (D.GradeCourses.RemoveAll(x => x.gradeCode == link.gradeCode && x.CourseCode == link.CourseCode) == 0)
+            {
+                D.GradeCourses.Add(link);
+            }
+            return "true";
+        }
+
+        public static string NewCode(string prefix)
+        {
+            return prefix + (++seq);
+        }
+
+        public static T Read<T>(HttpContext c)
+        {
+            return (T)new DataContractJsonSerializer(typeof(T)).ReadObject(c.Request.InputStream);
+        }
+
+        public static void Json(HttpContext c, object value)
+        {
+            c.Response.ContentType = "application/json";
+            c.Response.ContentEncoding = Encoding.UTF8;
+            c.Response.Write(JsonConvert.SerializeObject(value));
+        }
+
+        public static void Text(HttpContext c, string value)
+        {
+            c.Response.ContentType = "text/plain";
+            c.Response.ContentEncoding = Encoding.UTF8;
+            c.Response.Write(value);
+        }
+    }
+}
