@@ -19,6 +19,7 @@ namespace MIVINEXManage
             this.ClientSize = new Size(1024, 680);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = string.Format("管理平台 - {0}", PubClass.InstanceUser.UserName);
+            AddMenu("基础数据", () => new FormJcsj());
         }
 
         /// <summary>

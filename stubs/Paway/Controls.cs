@@ -86,6 +86,10 @@ namespace Paway.Windows.Forms
 
     public class Splitter : System.Windows.Forms.Splitter
     {
+        public Splitter()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 
     public class QQForm : Form

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,29 +16,43 @@ namespace MIVINEXManage.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        /// <summary>Runs act; every message box it shows is read, then answered with answer.</summary>
-        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK)
+        /// <summary>
+        /// Runs act as a user's click. Every message box it shows is read and answered with
+        /// answer; each other dialog it opens is handed, in turn, to the next of dialogs, which
+        /// fills it and presses its button as a user would.
+        /// </summary>
+        public static List<string> Run(Action act, DialogResult answer, params Action<Form>[] dialogs)
         {
             List<string> seen = new List<string>();
+            Queue<Action<Form>> steps = new Queue<Action<Form>>(dialogs);
+            HashSet<Form> handled = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) handled.Add(f);
             bool done = false;
             Thread watcher = new Thread(() =>
             {
                 while (!Volatile.Read(ref done))
                 {
-                    Form box = null;
+                    Form[] open = new Form[0];
                     try
                     {
-                        foreach (Form f in Application.OpenForms)
-                        {
-                            if (f.GetType().Name == "MessageBoxForm" && f.Visible) box = f;
-                        }
+                        open = Application.OpenForms.Cast<Form>().ToArray();
                     }
-                    catch (InvalidOperationException) { }
-                    if (box != null && !box.IsDisposed)
+                    catch (Exception) { }
+                    foreach (Form f in open)
                     {
-                        string text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                        lock (seen) seen.Add(text);
-                        box.Invoke((Action)(() => { box.DialogResult = answer; box.Close(); }));
+                        if (f == null || f.IsDisposed || !f.Visible || handled.Contains(f)) continue;
+                        handled.Add(f);
+                        Form form = f;
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            lock (seen) seen.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
+                            form.BeginInvoke((Action)(() => { form.DialogResult = answer; form.Close(); }));
+                        }
+                        else if (steps.Count > 0)
+                        {
+                            Action<Form> step = steps.Dequeue();
+                            form.BeginInvoke((Action)(() => step(form)));
+                        }
                     }
                     Thread.Sleep(50);
                 }
@@ -45,7 +60,21 @@ namespace MIVINEXManage.Tests
             watcher.Start();
             try { act(); }
             finally { Volatile.Write(ref done, true); watcher.Join(); }
+            Assert.True(steps.Count == 0, "a dialog the test expected did not open");
             return seen;
+        }
+
+        public static List<string> Run(Action act, params Action<Form>[] dialogs)
+        {
+            return Run(act, DialogResult.Yes, dialogs);
+        }
+
+        /// <summary>Shows a list form as FormMain does, so that its grids bind.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         public static T Get<T>(object o, string field)
@@ -64,6 +93,30 @@ namespace MIVINEXManage.Tests
             Call(form, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>The index of the grid row whose column holds value, or -1.</summary>
+        public static int Row(DataGridView grid, string column, string value)
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (Convert.ToString(row.Cells[column].Value) == value) return row.Index;
+            }
+            return -1;
+        }
+
+        /// <summary>Makes the row whose column holds value the current one, as a click does.</summary>
+        public static void Pick(DataGridView grid, string column, string value)
+        {
+            int index = Row(grid, column, value);
+            Assert.True(index >= 0, value + " is not in the grid");
+            grid.CurrentCell = grid.Rows[index].Cells[column];
+        }
+
+        /// <summary>A name no earlier run has used.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + DateTime.Now.Ticks.ToString().Substring(10);
+        }
+
         /// <summary>Signs in through FormLogin as Program does, in a fresh program state.</summary>
         public static List<string> SignIn(FormLogin login, string user, string pass)
         {
@@ -73,7 +126,7 @@ namespace MIVINEXManage.Tests
             PubClass.UpdateOrCreateAppSetting("ffmpeg:ExeLocation", System.IO.Path.Combine(Application.StartupPath, "ffmpeg.exe"));
             Get<Control>(login, "qqTxtUser").Text = user;
             Get<Control>(login, "qqTxtPass").Text = pass;
-            return Messages(() => Click(login, "btnLogin_Click"));
+            return Run(() => Click(login, "btnLogin_Click"));
         }
 
         /// <summary>Signs in as the given seeded user, for the tests of the other screens.</summary>
