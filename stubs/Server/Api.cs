@@ -10,6 +10,7 @@ using System.Web;
 using MIVINEX.Common;
 using MIVINEXModels;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace MIVINEXServer
 {
@@ -133,6 +134,8 @@ namespace MIVINEXServer
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
+            Routes["getsingleviewuser"] = (c, t) => Json(c, ViewUser(c.Request["user"]));
+            Routes["postedituserpass"] = (c, t) => Json(c, ChangePassword(Read<MyUser>(c)));
             Routes["getgradecourse"] = (c, t) => Json(c, D.GradeCourses.Where(x => string.IsNullOrEmpty(c.Request["gradeCode"]) || x.gradeCode == c.Request["gradeCode"]));
             Routes["postgradecourse"] = (c, t) => Text(c, ToggleGradeCourse(Read<qc_gradecourse>(c)));
         }
@@ -149,6 +152,31 @@ namespace MIVINEXServer
         {
             SchoolTeacher link = user == null ? null : D.SchoolTeachers.FirstOrDefault(x => x.UserCode == user.UserCode);
             return link == null ? "" : link.SchoolCode + "|" + link.IsManager;
+        }
+
+        /// <summary>The user with their certification record, as view_userInfo.</summary>
+        private static JObject ViewUser(string userCode)
+        {
+            qc_User user = D.Users.FirstOrDefault(u => u.UserCode == userCode);
+            if (user == null) return null;
+            JObject view = JObject.FromObject(user, JsonSerializer.Create(new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
+            qc_User_Ext ext = D.UserExts.FirstOrDefault(x => x.UserCode == userCode);
+            if (ext != null)
+            {
+                view.Merge(JObject.FromObject(new { ext.IdentityCardPic1, ext.IdentityCardPic2, ext.CertificatPic, ext.CertificatNumber, ext.Position, ext.ApproveStatus, ext.ApproveRemark, ext.ApprovePerson, ext.ApproveDate }));
+            }
+            return view;
+        }
+
+        /// <summary>Stores the new password when the old one matches.</summary>
+        private static JsonResult ChangePassword(MyUser change)
+        {
+            qc_User user = D.Users.FirstOrDefault(u => u.UserCode == change.UserCode);
+            Identify md5 = new Identify();
+            if (user == null) return new JsonResult { success = false, message = "用户不存在" };
+            if (user.Pass != md5.MD5String(change.OldPass ?? "")) return new JsonResult { success = false, message = "原密码不正确" };
+            user.Pass = md5.MD5String(change.NewPass ?? "");
+            return new JsonResult { success = true, message = "ok" };
         }
 
         /// <summary>Adds a missing grade–course link, removes an existing one.</summary>

@@ -93,6 +93,24 @@ namespace MIVINEXManage.Tests
             Call(form, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>Lets the form's queued work run until cond holds (ten seconds at most).</summary>
+        public static void WaitFor(Func<bool> cond)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!cond() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(cond(), "timed out");
+        }
+
+        /// <summary>The HTML in a form's editor, as the forms read it.</summary>
+        public static string Html(WebBrowser editor)
+        {
+            return editor.Document.InvokeScript("getHtml").ToString();
+        }
+
         /// <summary>The index of the grid row whose column holds value, or -1.</summary>
         public static int Row(DataGridView grid, string column, string value)
         {
