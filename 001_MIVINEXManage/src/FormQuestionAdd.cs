@@ -400,9 +400,10 @@ namespace MIVINEXManage
             {
                 webBrowser1.ObjectForScripting = this;
                 // _objQuestion is filled by SetText during Load. If the page completes before
-                // that, nothing is pushed, and the flag below still blocks a retry.
+                // that, nothing is pushed, and the flag below still blocks a retry. A new question
+                // has no text yet; Mono's InvokeScript cannot pass a null argument, so "" is sent.
                 if (_objQuestion != null)
-                    webBrowser1.Document.InvokeScript("setHtml", new object[] { _objQuestion.Questions });
+                    webBrowser1.Document.InvokeScript("setHtml", new object[] { _objQuestion.Questions ?? "" });
                 isOnce1 = true;
             }
         }
@@ -413,7 +414,7 @@ namespace MIVINEXManage
             {
                 webBrowser2.ObjectForScripting = this;
                 if (_objQuestion != null)
-                    webBrowser2.Document.InvokeScript("setHtml", new object[] { _objQuestion.Analysis });
+                    webBrowser2.Document.InvokeScript("setHtml", new object[] { _objQuestion.Analysis ?? "" });
                 isOnce2 = true;
             }
 

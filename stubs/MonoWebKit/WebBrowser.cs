@@ -54,16 +54,26 @@ namespace Mono.WebKit
             {
                 box.Text = "";
                 document.Url = url;
-                if (LoadStarted != null) LoadStarted(this, new LoadStartedEventArgs(url, ""));
-                if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
-                if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));
+                Loaded();
             }));
+        }
+
+        private void Loaded()
+        {
+            string url = document.Url;
+            if (LoadStarted != null) LoadStarted(this, new LoadStartedEventArgs(url, ""));
+            if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
+            if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));
         }
 
         public void Go(string url, LoadFlags flags) { Go(url); }
 
-        /// <summary>WebBrowser asks for this when its Enabled changes: the page is redrawn as it is.</summary>
-        public void Reload() { box.Invalidate(); }
+        /// <summary>
+        /// WebBrowser asks for this whenever its Enabled changes (a dialog opens or closes), and
+        /// is not ready again until the page reports itself loaded: the page stays as it is, typed
+        /// text included, and is reported loaded at once.
+        /// </summary>
+        public void Reload() { Loaded(); }
 
         public void Reload(ReloadOption option) { Reload(); }
 

@@ -39,6 +39,8 @@ namespace MIVINEXServer
         public List<qc_PaperTypes> PaperTypes = new List<qc_PaperTypes>();
         public List<qc_PaperVersions> PaperVersions = new List<qc_PaperVersions>();
         public List<qc_QuestionType> QuestionTypes = new List<qc_QuestionType>();
+        public List<qc_Papers> Papers = new List<qc_Papers>();
+        public List<qc_Questions> Questions = new List<qc_Questions>();
     }
 
     /// <summary>One reference dictionary: list, single, save (key|name, or 0|… for a repeated name) and delete.</summary>
@@ -49,10 +51,11 @@ namespace MIVINEXServer
         private readonly Action<T, string> setKey;
         private readonly Func<T, string> name;
         private readonly string prefix;
+        private readonly bool unique;
 
-        public Dict(List<T> items, string prefix, Func<T, string> key, Action<T, string> setKey, Func<T, string> name)
+        public Dict(List<T> items, string prefix, Func<T, string> key, Action<T, string> setKey, Func<T, string> name, bool unique = true)
         {
-            this.items = items; this.prefix = prefix; this.key = key; this.setKey = setKey; this.name = name;
+            this.items = items; this.prefix = prefix; this.key = key; this.setKey = setKey; this.name = name; this.unique = unique;
         }
 
         public void Register(Dictionary<string, Action<HttpContext, string>> routes, string list, string single, string post, string delete)
@@ -60,20 +63,25 @@ namespace MIVINEXServer
             routes[list.ToLowerInvariant()] = (c, t) => Api.Json(c, items);
             routes[single.ToLowerInvariant()] = (c, t) => Api.Json(c, Find(c.Request["keyCode"]));
             routes[post.ToLowerInvariant()] = (c, t) => Api.Text(c, Save(Api.Read<T>(c)));
-            routes[delete.ToLowerInvariant()] = (c, t) => Api.Text(c, items.RemoveAll(i => key(i) == c.Request["id"]) > 0 ? "删除成功" : "删除失败：数据不存在");
+            routes[delete.ToLowerInvariant()] = (c, t) => Api.Text(c, Delete(c.Request["id"]));
         }
 
-        private T Find(string code)
+        public string Delete(string code)
+        {
+            return items.RemoveAll(i => key(i) == code) > 0 ? "删除成功" : "删除失败：数据不存在";
+        }
+
+        public T Find(string code)
         {
             return items.FirstOrDefault(i => key(i) == code);
         }
 
-        private string Save(T item)
+        public string Save(T item)
         {
             T old = Find(key(item));
             if (string.IsNullOrEmpty(key(item)) || key(item) == "0" || old == null)
             {
-                if (items.Any(i => name(i) == name(item))) return "0|" + name(item) + "已存在";
+                if (unique && items.Any(i => name(i) == name(item))) return "0|" + name(item) + "已存在";
                 setKey(item, Api.NewCode(prefix));
                 items.Add(item);
             }
@@ -131,6 +139,21 @@ namespace MIVINEXServer
             new Dict<qc_QuestionType>(D.QuestionTypes, "Q", x => x.QuestionTypeCode, (x, k) => x.QuestionTypeCode = k, x => x.QuestionTypeName)
                 .Register(Routes, "GetQuestionType", "GetQuestionTypesSingle", "PostQuestionTypes", "DeleteQuestionTypes");
 
+            var papers = new Dict<qc_Papers>(D.Papers, "P", x => x.PaperCode, (x, k) => x.PaperCode = k, x => x.PaperName, false);
+            Routes["getyears"] = (c, t) => Json(c, D.Papers.Select(p => p.PaperYear).Distinct().Select(y => new { PaperYear = y }));
+            Routes["getpaperlist"] = (c, t) => Json(c, D.Papers.Where(p => Match(c, "year", p.PaperYear) && Match(c, "courseCode", p.CourseCode)
+                && Match(c, "gradeCode", p.GradeCode) && Match(c, "paperTypeCode", p.PaperTypesCode) && Match(c, "UserCode", p.CreatePerson)).Select(PaperRow));
+            Routes["getpapersingle"] = (c, t) => Json(c, papers.Find(c.Request["paperCode"]));
+            Routes["postpaper"] = (c, t) => Text(c, papers.Save(Read<qc_Papers>(c)));
+            Routes["deletepaper"] = (c, t) => Text(c, papers.Delete(c.Request["id"]));
+
+            var questions = new Dict<qc_Questions>(D.Questions, "QS", x => x.QuestionCode, (x, k) => x.QuestionCode = k, x => x.QuestionCode, false);
+            Routes["getquestionlist"] = (c, t) => Json(c, D.Questions.Where(q => (q.PaperCode ?? "") == (c.Request["paperCode"] ?? "")
+                && Match(c, "questionTypeCode", q.QuestionTypeCode)).Select(QuestionRow));
+            Routes["getquestionsingle"] = (c, t) => Json(c, ComplexQuestion(questions.Find(c.Request["questionCode"])));
+            Routes["postquestion"] = (c, t) => Text(c, questions.Save(Read<qc_Questions>(c)));
+            Routes["deletequestion"] = (c, t) => Text(c, questions.Delete(c.Request["id"]));
+
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
@@ -152,6 +175,44 @@ namespace MIVINEXServer
         {
             SchoolTeacher link = user == null ? null : D.SchoolTeachers.FirstOrDefault(x => x.UserCode == user.UserCode);
             return link == null ? "" : link.SchoolCode + "|" + link.IsManager;
+        }
+
+        /// <summary>A list filter: "" (or absent) lets everything through.</summary>
+        private static bool Match(HttpContext c, string filter, string value)
+        {
+            string wanted = c.Request.QueryString[filter];
+            return string.IsNullOrEmpty(wanted) || wanted == value;
+        }
+
+        private static string GradeName(string code) { return D.Grades.Where(g => g.GradeCode == code).Select(g => g.GradeName).FirstOrDefault(); }
+        private static string CourseName(string code) { return D.Courses.Where(g => g.CourseCode == code).Select(g => g.CourseName).FirstOrDefault(); }
+        private static string UserName(string code) { return D.Users.Where(u => u.UserCode == code).Select(u => u.UserName).FirstOrDefault(); }
+        private static string QuestionTypeName(string code) { return D.QuestionTypes.Where(q => q.QuestionTypeCode == code).Select(q => q.QuestionTypeName).FirstOrDefault(); }
+
+        /// <summary>A paper with the names the grid shows.</summary>
+        private static JObject PaperRow(qc_Papers p)
+        {
+            JObject row = JObject.FromObject(p);
+            row["TypesName"] = D.PaperTypes.Where(x => x.TypesCode == p.PaperTypesCode).Select(x => x.TypesName).FirstOrDefault();
+            row["GradeName"] = GradeName(p.GradeCode);
+            row["CourseName"] = CourseName(p.CourseCode);
+            row["UserName"] = UserName(p.CreatePerson);
+            return row;
+        }
+
+        private static JObject QuestionRow(qc_Questions q)
+        {
+            JObject row = JObject.FromObject(q);
+            row["QuestionTypeName"] = QuestionTypeName(q.QuestionTypeCode);
+            return row;
+        }
+
+        private static object ComplexQuestion(qc_Questions q)
+        {
+            if (q == null) return null;
+            qc_Papers paper = D.Papers.FirstOrDefault(p => p.PaperCode == q.PaperCode);
+            var ext = new { PaperName = paper == null ? "自由试题" : paper.PaperName, QuestionTypeName = QuestionTypeName(q.QuestionTypeCode), GradeName = GradeName(q.GradeCode), CourseName = CourseName(q.CourseCode), UserName = UserName(q.CreatePerson) };
+            return new { QuestionExt = ext, Question = q };
         }
 
         /// <summary>The user with their certification record, as view_userInfo.</summary>

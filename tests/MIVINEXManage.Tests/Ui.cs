@@ -53,6 +53,12 @@ namespace MIVINEXManage.Tests
                             Action<Form> step = steps.Dequeue();
                             form.BeginInvoke((Action)(() => step(form)));
                         }
+                        else if (form.Modal)
+                        {
+                            // A dialog the test did not expect: closed, so that the test fails instead of hanging.
+                            lock (seen) seen.Add("unexpected dialog " + form.GetType().Name);
+                            form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
+                        }
                     }
                     Thread.Sleep(50);
                 }
@@ -109,6 +115,39 @@ namespace MIVINEXManage.Tests
         public static string Html(WebBrowser editor)
         {
             return editor.Document.InvokeScript("getHtml").ToString();
+        }
+
+        /// <summary>A dialog step for FormDlg: picks the item whose text holds text, then 确定.</summary>
+        public static Action<Form> Choose(string text)
+        {
+            return dlg =>
+            {
+                CheckedListBox list = Get<CheckedListBox>(dlg, "lstItems");
+                int index = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains(text));
+                Assert.True(index >= 0, text + " is not offered");
+                if (list.CheckOnClick) list.SetItemChecked(index, true); else list.SelectedIndex = index;
+                Click(dlg, "btnOk_Click");
+            };
+        }
+
+        /// <summary>Types into a form's editor, as a user does in its text box.</summary>
+        public static void Type(WebBrowser editor, string html)
+        {
+            editor.Controls[0].Text = html;
+        }
+
+        /// <summary>Selects the tree node reached by the given texts, as a click does.</summary>
+        public static void Select(TreeView tree, params string[] path)
+        {
+            TreeNodeCollection nodes = tree.Nodes;
+            TreeNode node = null;
+            foreach (string text in path)
+            {
+                node = nodes.Cast<TreeNode>().First(n => n.Text == text);
+                nodes = node.Nodes;
+            }
+            tree.SelectedNode = node;
+            Application.DoEvents();
         }
 
         /// <summary>The index of the grid row whose column holds value, or -1.</summary>
