@@ -20,6 +20,7 @@ namespace MIVINEXManage
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = string.Format("管理平台 - {0}", PubClass.InstanceUser.UserName);
             AddMenu("基础数据", () => new FormJcsj());
+            AddMenu("视频资源", () => new FormVideoList());
             AddMenu("题库", () => new FormPaperAndQuestionList());
             AddMenu("个人信息", () => new FormUserInfo());
         }

@@ -482,11 +482,12 @@ namespace MIVINEXManage
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // The editor is filled only on the first DocumentCompleted. An existing video gets its
-            // stored description and a new one gets the placeholder.
+            // stored description and a new one gets the placeholder. Mono's InvokeScript cannot
+            // pass a null argument, so a missing description is sent as "".
             if (!isOnce)
             {
                 if (_objVideo != null)
-                    webBrowser1.Document.InvokeScript("setHtml", new object[] { _objVideo.VideoAbstruct });
+                    webBrowser1.Document.InvokeScript("setHtml", new object[] { _objVideo.VideoAbstruct ?? "" });
                 else
                     webBrowser1.Document.InvokeScript("setHtml", new object[] { "请填写视频简介..." });
                 isOnce = true;

@@ -40,6 +40,8 @@ namespace MIVINEXServer
         public List<qc_PaperVersions> PaperVersions = new List<qc_PaperVersions>();
         public List<qc_QuestionType> QuestionTypes = new List<qc_QuestionType>();
         public List<qc_Papers> Papers = new List<qc_Papers>();
+        public List<qc_VideoSpecial> Specials = new List<qc_VideoSpecial>();
+        public List<qc_Video> Videos = new List<qc_Video>();
         public List<qc_Questions> Questions = new List<qc_Questions>();
     }
 
@@ -122,6 +124,7 @@ namespace MIVINEXServer
         static Api()
         {
             D = JsonConvert.DeserializeObject<Data>(File.ReadAllText(HttpRuntime.AppDomainAppPath + "seed.json"));
+            Directory.CreateDirectory(Path.Combine(HttpRuntime.AppDomainAppPath, "upload"));
             new Dict<qc_educationtype>(D.EducationTypes, "E", x => x.typeCode, (x, k) => x.typeCode = k, x => x.typeName)
                 .Register(Routes, "GetEducationType", "GetEducationTypeSingle", "PostEducationType", "DeleteEducationType");
             new Dict<qc_Grade>(D.Grades, "G", x => x.GradeCode, (x, k) => x.GradeCode = k, x => x.GradeName)
@@ -154,6 +157,21 @@ namespace MIVINEXServer
             Routes["postquestion"] = (c, t) => Text(c, questions.Save(Read<qc_Questions>(c)));
             Routes["deletequestion"] = (c, t) => Text(c, questions.Delete(c.Request["id"]));
 
+            var specials = new Dict<qc_VideoSpecial>(D.Specials, "VS", x => x.VideoSpecialCode, (x, k) => x.VideoSpecialCode = k, x => x.VideoSpecialName, false);
+            Routes["getvideospeciallist"] = (c, t) => Json(c, D.Specials.Where(x => InGrades(c, x.GradeCode) && Match(c, "courseCode", x.CourseCode)
+                && Match(c, "userCode", x.UserCode) && (x.VideoSpecialName ?? "").Contains(c.Request.QueryString["keyCode"] ?? "")).Select(SpecialRow));
+            Routes["getsinglevideospecial"] = (c, t) => Json(c, specials.Find(t));
+            Routes["postvideospecial"] = (c, t) => Text(c, specials.Save(Read<qc_VideoSpecial>(c)));
+            Routes["deletespecial"] = (c, t) => Text(c, specials.Delete(c.Request["id"]));
+
+            var videos = new Dict<qc_Video>(D.Videos, "VD", x => x.VideoCode, (x, k) => x.VideoCode = k, x => x.VideoName, false);
+            Routes["getvideolist"] = (c, t) => Json(c, D.Videos.Where(v => Match(c, "videoSpecialCode", v.VideoSpecialCode) && Match(c, "userCode", v.UserCode)
+                && D.Specials.Any(x => x.VideoSpecialCode == v.VideoSpecialCode && InGrades(c, x.GradeCode) && Match(c, "courseCode", x.CourseCode))).Select(VideoRow));
+            Routes["getsinglevideo"] = (c, t) => Json(c, Video(videos.Find(c.Request["videoCode"])));
+            Routes["postvideo"] = (c, t) => Text(c, videos.Save(Read<qc_Video>(c)));
+            Routes["deletevideo"] = (c, t) => Text(c, videos.Delete(c.Request["id"]));
+            Routes["postfile"] = (c, t) => Json(c, SaveFile(c.Request.Files["file"]));
+
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
@@ -182,6 +200,45 @@ namespace MIVINEXServer
         {
             string wanted = c.Request.QueryString[filter];
             return string.IsNullOrEmpty(wanted) || wanted == value;
+        }
+
+        /// <summary>The grade filter in its quoted-list form: "" or 'G1','G2'.</summary>
+        private static bool InGrades(HttpContext c, string gradeCode)
+        {
+            string wanted = c.Request.QueryString["gradeCode"];
+            return string.IsNullOrEmpty(wanted) || wanted.Split(',').Select(g => g.Trim().Trim('\'')).Contains(gradeCode);
+        }
+
+        private static JObject SpecialRow(qc_VideoSpecial x)
+        {
+            JObject row = JObject.FromObject(x);
+            row["GradeName"] = GradeName(x.GradeCode);
+            row["CourseName"] = CourseName(x.CourseCode);
+            row["UserName"] = UserName(x.UserCode);
+            return row;
+        }
+
+        private static string SpecialName(string code) { return D.Specials.Where(x => x.VideoSpecialCode == code).Select(x => x.VideoSpecialName).FirstOrDefault(); }
+
+        private static JObject VideoRow(qc_Video v)
+        {
+            JObject row = JObject.FromObject(v);
+            row["VideoSpecialName"] = SpecialName(v.VideoSpecialCode);
+            return row;
+        }
+
+        private static object Video(qc_Video v)
+        {
+            return v == null ? null : new { SpecialName = SpecialName(v.VideoSpecialCode), Video = v };
+        }
+
+        /// <summary>Saves the uploaded file under ~/upload/.</summary>
+        private static JsonResult SaveFile(HttpPostedFile file)
+        {
+            if (file == null) return new JsonResult { success = false, message = "没有文件" };
+            string name = Path.GetFileName(file.FileName);
+            file.SaveAs(Path.Combine(HttpRuntime.AppDomainAppPath, "upload", name));
+            return new JsonResult { success = true, message = "", filepath = "/upload/" + name };
         }
 
         private static string GradeName(string code) { return D.Grades.Where(g => g.GradeCode == code).Select(g => g.GradeName).FirstOrDefault(); }

@@ -56,7 +56,11 @@ namespace MIVINEXServer
             : base("", ctx.Request.Url.Query.TrimStart('?'), null)
         {
             this.ctx = ctx;
+            // One request a connection: a kept-alive connection stalls the SOAP client's next call.
+            ctx.Response.KeepAlive = false;
             path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath);
+            // The upload folder is served as /upload/ and /Upload/ alike.
+            if (path.StartsWith("/Upload/", StringComparison.OrdinalIgnoreCase)) path = "/upload/" + path.Substring(8);
         }
 
         public override string GetUriPath() { return path; }

@@ -51,7 +51,12 @@ namespace MIVINEXManage.Tests
                         else if (steps.Count > 0)
                         {
                             Action<Form> step = steps.Dequeue();
-                            form.BeginInvoke((Action)(() => step(form)));
+                            form.BeginInvoke((Action)(() =>
+                            {
+                                // A failing step closes its dialog, so that the test fails instead of hanging.
+                                try { step(form); }
+                                catch (Exception ex) { lock (seen) seen.Add(ex.ToString()); form.DialogResult = DialogResult.Abort; }
+                            }));
                         }
                         else if (form.Modal)
                         {
@@ -127,6 +132,20 @@ namespace MIVINEXManage.Tests
                 Assert.True(index >= 0, text + " is not offered");
                 if (list.CheckOnClick) list.SetItemChecked(index, true); else list.SelectedIndex = index;
                 Click(dlg, "btnOk_Click");
+            };
+        }
+
+        /// <summary>A dialog step for a file dialog: types the path and presses its open (or save) button.</summary>
+        public static Action<Form> OpenFile(string path)
+        {
+            return dlg =>
+            {
+                List<Control> all = new List<Control>();
+                Action<Control> walk = null;
+                walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+                walk(dlg);
+                all.OfType<ComboBox>().First(c => c.Name == "fileNameComboBox" || c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().First(b => new[] { "Open", "打开", "Save", "保存" }.Any(t => b.Text.Replace("&", "").Contains(t))).PerformClick();
             };
         }
 
