@@ -576,7 +576,7 @@ namespace MIVINEXManage
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new Size(172, 560);
 			this.panel1.TabIndex = 0;
-			this.treeView1.BorderStyle = BorderStyle.None;
+			this.treeView1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.treeView1.Dock = DockStyle.Fill;
 			this.treeView1.Location = new Point(0, 0);
 			this.treeView1.Name = "treeView1";
@@ -659,7 +659,7 @@ namespace MIVINEXManage
 			this.qqTxtKey.ScrollBars = ScrollBars.None;
 			this.qqTxtKey.Size = new Size(179, 24);
 			this.qqTxtKey.TabIndex = 9;
-			this.qqTxtKey.TextAlign = HorizontalAlignment.Left;
+			this.qqTxtKey.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 			this.qqTxtKey.WaterColor = Color.DarkGray;
 			this.qqTxtKey.WaterText = "用户名称";
 			this.qqTxtKey.WordWrap = true;
@@ -704,7 +704,7 @@ namespace MIVINEXManage
 			this.qqButton2.UseVisualStyleBackColor = false;
 			this.qqButton2.Click += new EventHandler(qqButton2_Click);
 			this.splitter1.BackColor = Color.Transparent;
-			this.splitter1.BorderStyle = BorderStyle.FixedSingle;
+			this.splitter1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.splitter1.Location = new Point(172, 0);
 			this.splitter1.Name = "splitter1";
 			this.splitter1.Size = new Size(3, 560);

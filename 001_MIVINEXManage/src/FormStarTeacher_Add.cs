@@ -315,9 +315,7 @@ namespace MIVINEXManage
                 formData.Add("sType", "pic");
                 //返回一串json 字符串转object
                 string fileName = this.qqTxtVideoPath.Tag != null ? this.qqTxtVideoPath.Tag.ToString() : Path.GetFileName(this.qqTxtVideoPath.Text);
-                json = RequestHelper.Upload_Request(url, this.qqTxtVideoPath.Text, fileName, formData, this.progressBar1,
-                    uploadCallback: null,
-                    timeout: 86);
+                json = RequestHelper.Upload_Request(url, this.qqTxtVideoPath.Text, fileName, formData, this.progressBar1, null, 86);
 
                 JsonResult jsonResult = JsonConvert.DeserializeObject<JsonResult>(json);
                 if (jsonResult.success)
@@ -396,7 +394,8 @@ namespace MIVINEXManage
             if (!isOnce)
             {
                 if(_objTeacher!=null)
-                this.webBrowser1.Document.InvokeScript("setHtml", new object[] { _objTeacher.Description });
+                // Mono's InvokeScript cannot pass a null argument, so a missing description is sent as "".
+                this.webBrowser1.Document.InvokeScript("setHtml", new object[] { _objTeacher.Description ?? "" });
                 isOnce = true;
             }
         }

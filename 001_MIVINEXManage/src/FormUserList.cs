@@ -110,10 +110,10 @@ namespace MIVINEXManage
                             {
                                 switch (sheet.GetRow(j).GetCell(0).CellType)
                                 {
-                                    case NPOI.SS.UserModel.CellType.STRING:
+                                    case NPOI.SS.UserModel.CellType.String:
                                         userName = sheet.GetRow(j).GetCell(0).StringCellValue;
                                         break;
-                                    case NPOI.SS.UserModel.CellType.NUMERIC:
+                                    case NPOI.SS.UserModel.CellType.Numeric:
                                         userName = sheet.GetRow(j).GetCell(0).NumericCellValue.ToString();
                                         break;
                                 }
@@ -130,10 +130,10 @@ namespace MIVINEXManage
                             {
                                 switch (sheet.GetRow(j).GetCell(1).CellType)
                                 {
-                                    case NPOI.SS.UserModel.CellType.STRING:
+                                    case NPOI.SS.UserModel.CellType.String:
                                         mobile = sheet.GetRow(j).GetCell(1).StringCellValue;
                                         break;
-                                    case NPOI.SS.UserModel.CellType.NUMERIC:
+                                    case NPOI.SS.UserModel.CellType.Numeric:
                                         mobile = sheet.GetRow(j).GetCell(1).NumericCellValue.ToString();
                                         break;
                                 }
@@ -151,10 +151,10 @@ namespace MIVINEXManage
                             {
                                 switch (sheet.GetRow(j).GetCell(2).CellType)
                                 {
-                                    case NPOI.SS.UserModel.CellType.STRING:
+                                    case NPOI.SS.UserModel.CellType.String:
                                         email = sheet.GetRow(j).GetCell(2).StringCellValue;
                                         break;
-                                    case NPOI.SS.UserModel.CellType.NUMERIC:
+                                    case NPOI.SS.UserModel.CellType.Numeric:
                                         email = sheet.GetRow(j).GetCell(2).NumericCellValue.ToString();
                                         break;
                                 }

@@ -307,7 +307,8 @@ namespace MIVINEXManage
             if (!isOnce)
             {
                 if (_objTeacher != null)
-                    webBrowser1.Document.InvokeScript("setHtml", new string[] { _objTeacher.userModel.UserDescribe });
+                    // Mono's InvokeScript cannot pass a null argument, so a missing description is sent as "".
+                    webBrowser1.Document.InvokeScript("setHtml", new string[] { _objTeacher.userModel.UserDescribe ?? "" });
                 isOnce = true;
             }
         }

@@ -40,6 +40,7 @@ namespace MIVINEXServer
         public List<qc_PaperVersions> PaperVersions = new List<qc_PaperVersions>();
         public List<qc_QuestionType> QuestionTypes = new List<qc_QuestionType>();
         public List<qc_Papers> Papers = new List<qc_Papers>();
+        public List<qc_starteacher> StarTeachers = new List<qc_starteacher>();
         public List<qc_VideoSpecial> Specials = new List<qc_VideoSpecial>();
         public List<qc_Video> Videos = new List<qc_Video>();
         public List<qc_Questions> Questions = new List<qc_Questions>();
@@ -142,6 +143,7 @@ namespace MIVINEXServer
             new Dict<qc_QuestionType>(D.QuestionTypes, "Q", x => x.QuestionTypeCode, (x, k) => x.QuestionTypeCode = k, x => x.QuestionTypeName)
                 .Register(Routes, "GetQuestionType", "GetQuestionTypesSingle", "PostQuestionTypes", "DeleteQuestionTypes");
 
+            var users = new Dict<qc_User>(D.Users, "U", x => x.UserCode, (x, k) => x.UserCode = k, x => x.UserName, false);
             var papers = new Dict<qc_Papers>(D.Papers, "P", x => x.PaperCode, (x, k) => x.PaperCode = k, x => x.PaperName, false);
             Routes["getyears"] = (c, t) => Json(c, D.Papers.Select(p => p.PaperYear).Distinct().Select(y => new { PaperYear = y }));
             Routes["getpaperlist"] = (c, t) => Json(c, D.Papers.Where(p => Match(c, "year", p.PaperYear) && Match(c, "courseCode", p.CourseCode)
@@ -172,6 +174,20 @@ namespace MIVINEXServer
             Routes["deletevideo"] = (c, t) => Text(c, videos.Delete(c.Request["id"]));
             Routes["postfile"] = (c, t) => Json(c, SaveFile(c.Request.Files["file"]));
 
+            Routes["getuserlist"] = (c, t) => Json(c, D.Users.Where(u => (u.UserName ?? "").Contains(c.Request.QueryString["key"] ?? "")).Select(u => UserRow(u, Ext(u.UserCode) == null ? null : Ext(u.UserCode).ApproveStatus)));
+            Routes["getschooluserlist"] = (c, t) => Json(c, D.SchoolTeachers.Where(x => x.SchoolCode == c.Request.QueryString["Schoolcode"])
+                .Select(x => new { Link = x, User = D.Users.FirstOrDefault(u => u.UserCode == x.UserCode) })
+                .Where(x => x.User != null && (x.User.UserName ?? "").Contains(c.Request.QueryString["key"] ?? "")).Select(x => UserRow(x.User, x.Link.ApproveStatus)));
+            Routes["audit"] = (c, t) => Text(c, Audit(Read<qc_User_Ext>(c)));
+            Routes["postuser"] = (c, t) => Text(c, users.Save(Read<qc_User>(c)));
+            Routes["deleteuser"] = (c, t) => Text(c, users.Delete(c.Request["id"]));
+            Routes["deleteschooluser"] = (c, t) => Text(c, D.SchoolTeachers.RemoveAll(x => x.UserCode == c.Request["id"] && x.SchoolCode == c.Request["SchoolCode"]) > 0 ? "删除成功" : "删除失败：数据不存在");
+            Routes["getsinglewebschoolteacher"] = (c, t) => Json(c, new { teacherObj = SchoolTeacherView(c.Request["teacherid"]) });
+            Routes["postschoolteacher"] = (c, t) => Text(c, SaveSchoolTeacher(Read<schoolTeacher>(c), users));
+            var starTeachers = new Dict<qc_starteacher>(D.StarTeachers, "ST", x => x.id, (x, k) => x.id = k, x => x.Name, false);
+            Routes["getsingleteacher"] = (c, t) => Json(c, new { teacherObj = starTeachers.Find(c.Request["teacherid"]) });
+            Routes["poststarteacher"] = (c, t) => Text(c, starTeachers.Save(Read<qc_starteacher>(c)));
+
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
@@ -200,6 +216,67 @@ namespace MIVINEXServer
         {
             string wanted = c.Request.QueryString[filter];
             return string.IsNullOrEmpty(wanted) || wanted == value;
+        }
+
+        private static qc_User_Ext Ext(string userCode) { return D.UserExts.FirstOrDefault(x => x.UserCode == userCode); }
+
+        /// <summary>A user row of the user grids, with a certification status.</summary>
+        private static JObject UserRow(qc_User u, string approveStatus)
+        {
+            JObject row = JObject.FromObject(u);
+            qc_User_Ext ext = Ext(u.UserCode);
+            row["ApproveStatus"] = approveStatus;
+            row["ApproveRemark"] = ext == null ? null : ext.ApproveRemark;
+            return row;
+        }
+
+        /// <summary>Sets a user's certification status, remark, approver and date.</summary>
+        private static string Audit(qc_User_Ext audit)
+        {
+            qc_User_Ext ext = Ext(audit.UserCode);
+            if (ext == null)
+            {
+                ext = new qc_User_Ext { UserCode = audit.UserCode, CreateDate = DateTime.Now, ID = D.UserExts.Count + 1 };
+                D.UserExts.Add(ext);
+            }
+            ext.ApproveStatus = audit.ApproveStatus;
+            ext.ApproveRemark = audit.ApproveRemark;
+            ext.ApprovePerson = audit.ApprovePerson;
+            ext.ApproveDate = audit.ApproveDate;
+            ext.UpdateDate = DateTime.Now;
+            return "审核成功";
+        }
+
+        /// <summary>A teacher of a web school, as view_user_webschool_teacher.</summary>
+        private static JObject SchoolTeacherView(string userCode)
+        {
+            qc_User user = D.Users.FirstOrDefault(u => u.UserCode == userCode);
+            if (user == null) return null;
+            JObject view = JObject.FromObject(user, JsonSerializer.Create(new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
+            SchoolTeacher link = D.SchoolTeachers.FirstOrDefault(x => x.UserCode == userCode);
+            if (link != null)
+            {
+                view["SchoolCode"] = link.SchoolCode;
+                view["ApproveStatus"] = link.ApproveStatus;
+                view["IsManager"] = link.IsManager;
+                view["SchoolName"] = D.Schools.Where(x => x.SchoolCode == link.SchoolCode).Select(x => x.SchoolName).FirstOrDefault();
+            }
+            return view;
+        }
+
+        /// <summary>Creates or updates the teacher and links them to the school.</summary>
+        private static string SaveSchoolTeacher(schoolTeacher teacher, Dict<qc_User> users)
+        {
+            string result = users.Save(teacher.userModel);
+            string userCode = result.Split('|')[0];
+            SchoolTeacher link = D.SchoolTeachers.FirstOrDefault(x => x.UserCode == userCode && x.SchoolCode == teacher.schoolcode);
+            if (link == null)
+            {
+                link = new SchoolTeacher { SchoolCode = teacher.schoolcode, UserCode = userCode, IsManager = "0" };
+                D.SchoolTeachers.Add(link);
+            }
+            link.ApproveStatus = teacher.isaudit.ToString();
+            return result;
         }
 
         /// <summary>The grade filter in its quoted-list form: "" or 'G1','G2'.</summary>

@@ -27,6 +27,8 @@ namespace MIVINEXManage.Tests
             Queue<Action<Form>> steps = new Queue<Action<Form>>(dialogs);
             HashSet<Form> handled = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) handled.Add(f);
+            HashSet<Form> before = new HashSet<Form>(handled);
+            Dictionary<Form, DateTime> openedAt = new Dictionary<Form, DateTime>();
             bool done = false;
             Thread watcher = new Thread(() =>
             {
@@ -40,7 +42,17 @@ namespace MIVINEXManage.Tests
                     catch (Exception) { }
                     foreach (Form f in open)
                     {
+                        if (f != null && !f.IsDisposed && f.Visible && handled.Contains(f) && !before.Contains(f)
+                            && openedAt.ContainsKey(f) && DateTime.Now - openedAt[f] > TimeSpan.FromSeconds(40))
+                        {
+                            // A dialog left open this long is stuck: closed, so that the test fails instead of hanging.
+                            Form stuck = f;
+                            openedAt.Remove(f);
+                            lock (seen) seen.Add("stuck dialog " + stuck.GetType().Name);
+                            stuck.BeginInvoke((Action)(() => { stuck.DialogResult = DialogResult.Abort; stuck.Close(); }));
+                        }
                         if (f == null || f.IsDisposed || !f.Visible || handled.Contains(f)) continue;
+                        openedAt[f] = DateTime.Now;
                         handled.Add(f);
                         Form form = f;
                         if (form.GetType().Name == "MessageBoxForm")
