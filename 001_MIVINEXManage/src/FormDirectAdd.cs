@@ -116,9 +116,10 @@ namespace MIVINEXManage
         {
             String responseValue = String.Empty;
             String upUri = String.Format("{0}{1}", APP.BaseUrl, "api/client/home/postfile");
-            // Text with a colon, such as a drive path like C:\a.png, is taken as a local file to
-            // upload. Otherwise it is kept as the stored path.
-            if (qqTxtCov.Text.Contains(":"))
+            // Text with a colon, such as a drive path like C:\a.png, or an existing local file (a
+            // path such as /home/a.png has no colon) is uploaded. Otherwise it is kept as the
+            // stored path.
+            if (qqTxtCov.Text.Contains(":") || File.Exists(qqTxtCov.Text))
             {
                 NameValueCollection nv = new NameValueCollection();
                 nv.Add("sType", "pic");

@@ -22,6 +22,7 @@ namespace MIVINEXManage
             AddMenu("基础数据", () => new FormJcsj());
             AddMenu("视频资源", () => new FormVideoList());
             AddMenu("题库", () => new FormPaperAndQuestionList());
+            AddMenu("直播", () => new FormDirectList());
             AddMenu("用户列表", () => new FormUserList());
             AddMenu("网校老师", () => new FormSchoolTeacherList(PubClass.schoolCode));
             AddMenu("名师", () => new FormStarTeacher_Add());

@@ -41,6 +41,8 @@ namespace MIVINEXServer
         public List<qc_QuestionType> QuestionTypes = new List<qc_QuestionType>();
         public List<qc_Papers> Papers = new List<qc_Papers>();
         public List<qc_starteacher> StarTeachers = new List<qc_starteacher>();
+        public List<qc_DirectTask> DirectTasks = new List<qc_DirectTask>();
+        public List<qc_Direct> Directs = new List<qc_Direct>();
         public List<qc_VideoSpecial> Specials = new List<qc_VideoSpecial>();
         public List<qc_Video> Videos = new List<qc_Video>();
         public List<qc_Questions> Questions = new List<qc_Questions>();
@@ -188,6 +190,19 @@ namespace MIVINEXServer
             Routes["getsingleteacher"] = (c, t) => Json(c, new { teacherObj = starTeachers.Find(c.Request["teacherid"]) });
             Routes["poststarteacher"] = (c, t) => Text(c, starTeachers.Save(Read<qc_starteacher>(c)));
 
+            var tasks = new Dict<qc_DirectTask>(D.DirectTasks, "DT", x => x.DirectTaskCode, (x, k) => x.DirectTaskCode = k, x => x.DirectTaskName, false);
+            Routes["getdirecttasklist"] = (c, t) => Json(c, D.DirectTasks.Where(x => InGrades(c, x.GradeCode) && Match(c, "courseCode", x.CourseCode)
+                && Match(c, "userCode", x.UserCode) && (x.DirectTaskName ?? "").Contains(c.Request.QueryString["keyCode"] ?? "")).Select(TaskRow));
+            Routes["getsingledirecttask"] = (c, t) => Json(c, tasks.Find(t));
+            Routes["postdirecttask"] = (c, t) => Text(c, tasks.Save(Read<qc_DirectTask>(c)));
+            Routes["deletedirecttask"] = (c, t) => { D.Directs.RemoveAll(x => x.DirectTaskCode == c.Request["id"]); Text(c, tasks.Delete(c.Request["id"])); };
+            var directs = new Dict<qc_Direct>(D.Directs, "DR", x => x.DirectCode, (x, k) => x.DirectCode = k, x => x.Title, false);
+            Routes["getdirectlist"] = (c, t) => Json(c, D.Directs.Where(x => Match(c, "_DirectTaskCode", x.DirectTaskCode) && Match(c, "_UserCode", x.CreatePerson)
+                && D.DirectTasks.Any(k => k.DirectTaskCode == x.DirectTaskCode && InGrades(c, k.GradeCode, "_GradeCode") && Match(c, "_CourseCode", k.CourseCode))).Select(DirectRow));
+            Routes["getsingledirect"] = (c, t) => Json(c, directs.Find(t) == null ? null : new { DirectTaskName = TaskName(directs.Find(t).DirectTaskCode), Direct = directs.Find(t) });
+            Routes["postdirect"] = (c, t) => Text(c, directs.Save(Read<qc_Direct>(c)));
+            Routes["deletedirect"] = (c, t) => Text(c, directs.Delete(c.Request["id"]));
+
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
@@ -280,10 +295,28 @@ namespace MIVINEXServer
         }
 
         /// <summary>The grade filter in its quoted-list form: "" or 'G1','G2'.</summary>
-        private static bool InGrades(HttpContext c, string gradeCode)
+        private static bool InGrades(HttpContext c, string gradeCode, string filter = "gradeCode")
         {
-            string wanted = c.Request.QueryString["gradeCode"];
+            string wanted = c.Request.QueryString[filter];
             return string.IsNullOrEmpty(wanted) || wanted.Split(',').Select(g => g.Trim().Trim('\'')).Contains(gradeCode);
+        }
+
+        private static string TaskName(string code) { return D.DirectTasks.Where(x => x.DirectTaskCode == code).Select(x => x.DirectTaskName).FirstOrDefault(); }
+
+        private static JObject TaskRow(qc_DirectTask x)
+        {
+            JObject row = JObject.FromObject(x);
+            row["GradeName"] = GradeName(x.GradeCode);
+            row["CourseName"] = CourseName(x.CourseCode);
+            row["UserName"] = UserName(x.UserCode);
+            return row;
+        }
+
+        private static JObject DirectRow(qc_Direct x)
+        {
+            JObject row = JObject.FromObject(x);
+            row["DirectTaskName"] = TaskName(x.DirectTaskCode);
+            return row;
         }
 
         private static JObject SpecialRow(qc_VideoSpecial x)
