@@ -24,6 +24,7 @@ namespace MIVINEXManage
             AddMenu("题库", () => new FormPaperAndQuestionList());
             AddMenu("直播", () => new FormDirectList());
             AddMenu("用户列表", () => new FormUserList());
+            AddMenu("网校管理", () => new FormWebSchoolManager());
             AddMenu("网校老师", () => new FormSchoolTeacherList(PubClass.schoolCode));
             AddMenu("名师", () => new FormStarTeacher_Add());
             AddMenu("个人信息", () => new FormUserInfo());

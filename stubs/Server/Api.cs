@@ -203,6 +203,12 @@ namespace MIVINEXServer
             Routes["postdirect"] = (c, t) => Text(c, directs.Save(Read<qc_Direct>(c)));
             Routes["deletedirect"] = (c, t) => Text(c, directs.Delete(c.Request["id"]));
 
+            Routes["getwebschoollist"] = (c, t) => Json(c, D.Schools.Where(x => new[] { x.SchoolCode, x.SchoolName, x.Applier }.Any(v => (v ?? "").Contains(c.Request.QueryString["key"] ?? ""))));
+            Routes["getsinglewebschool"] = (c, t) => Json(c, D.Schools.FirstOrDefault(x => x.SchoolCode == c.Request["schoolCode"]));
+            Routes["auditwebschool"] = (c, t) => Text(c, AuditSchool(Read<qc_webschool>(c)));
+            Routes["deletewebschool"] = (c, t) => Text(c, D.Schools.RemoveAll(x => x.SchoolCode == c.Request["schoolCode"]) > 0 ? "" : "网校不存在");
+            Routes["removewebschool"] = (c, t) => Text(c, RemoveSchool(c.Request["schoolCode"]));
+
             Routes["getsingleuser"] = (c, t) => Json(c, SignIn(c.Request["user"], c.Request["pass"]));
             Routes["getschoolcode"] = (c, t) => Json(c, new { SChoolCode = SchoolCodeOf(SignIn(c.Request["user"], c.Request["pass"])) });
             Routes["getuserrole"] = (c, t) => Text(c, D.UserExts.Any(x => x.UserCode == c.Request["userCode"] && x.ApproveStatus == "3") ? "true" : "false");
@@ -260,6 +266,29 @@ namespace MIVINEXServer
             ext.ApproveDate = audit.ApproveDate;
             ext.UpdateDate = DateTime.Now;
             return "审核成功";
+        }
+
+        /// <summary>Records a pending school's approval ("3") or rejection ("2"); "" on success.</summary>
+        private static string AuditSchool(qc_webschool audit)
+        {
+            qc_webschool school = D.Schools.FirstOrDefault(x => x.SchoolCode == audit.SchoolCode);
+            if (school == null) return "网校不存在";
+            if (school.ApproveStatus != "1") return "该网校不在待审核状态";
+            school.ApproveStatus = audit.ApproveStatus;
+            school.ApproveRemark = audit.ApproveRemark;
+            school.ApprovePerson = audit.ApprovePerson;
+            school.ApproveDate = audit.ApproveDate;
+            return "";
+        }
+
+        /// <summary>Revokes an approved school: it goes back to pending; "" on success.</summary>
+        private static string RemoveSchool(string schoolCode)
+        {
+            qc_webschool school = D.Schools.FirstOrDefault(x => x.SchoolCode == schoolCode);
+            if (school == null) return "网校不存在";
+            if (school.ApproveStatus != "3") return "该网校未通过审核，无法撤销";
+            school.ApproveStatus = "1";
+            return "";
         }
 
         /// <summary>A teacher of a web school, as view_user_webschool_teacher.</summary>

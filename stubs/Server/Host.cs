@@ -148,8 +148,9 @@ namespace MIVINEXServer
         {
             using (FileStream fs = File.OpenRead(filename))
             {
+                // A length of -1 means the rest of the file.
                 fs.Seek(offset, SeekOrigin.Begin);
-                byte[] buffer = new byte[length];
+                byte[] buffer = new byte[length < 0 ? fs.Length - offset : length];
                 int read = fs.Read(buffer, 0, buffer.Length);
                 ctx.Response.OutputStream.Write(buffer, 0, read);
             }

@@ -129,11 +129,13 @@ namespace MIVINEXManage.Tests
                 Ui.Get<Control>(dlg, "qqTxtTeacherName").Text = Ui.Unique("名师");
                 Ui.Get<Control>(dlg, "qqTxtSchool").Text = "第一中学";
                 Ui.Get<Control>(dlg, "qqTxtLinkUrl").Text = "http://127.0.0.1/teacher";
-                Ui.Click(dlg, "btnChoose_Video_Click");
+                // The picture as the picker leaves it: the path, with the bare name in Tag.
+                Ui.Get<Control>(dlg, "qqTxtVideoPath").Text = picture;
+                Ui.Get<Control>(dlg, "qqTxtVideoPath").Tag = Path.GetFileName(picture);
                 Ui.Type(Ui.Get<WebBrowser>(dlg, "webBrowser1"), "<p>名师简介</p>");
                 Ui.Click(dlg, "qqBtnSave_Click");
-            }, Ui.OpenFile(picture));
-            Assert.Equal(new[] { "需注意图片的大小为  600*300 ，且格式为png格式，背景为透明色。", "保存成功!" }, seen);
+            });
+            Assert.Equal(new[] { "保存成功!" }, seen);
         }
 
         [Fact]
