@@ -45,6 +45,8 @@ namespace MIVINEXManage
             BasicHttpBinding binding = new BasicHttpBinding();
             binding.MaxReceivedMessageSize = int.MaxValue;
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            // The service compiles itself on its first call, which can take longer than a minute.
+            binding.SendTimeout = TimeSpan.FromMinutes(5);
             return new SyncWebServiceSoapClient(binding, new EndpointAddress(APP.BaseUrl + "SyncWebService.asmx"));
         }
 

@@ -20,7 +20,7 @@ namespace MIVINEXManage.Tests
 
         private static SyncWebServiceSoapClient Client()
         {
-            var binding = new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            var binding = new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
             return new SyncWebServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(APP.BaseUrl + "SyncWebService.asmx"));
         }
 
