@@ -74,18 +74,18 @@ namespace MIVINEXManage.Tests
             }
         }
 
-        [Fact(Skip = "Mono's WCF client stalls from time to time against the stand-in host (issue 7 stays open)")]
+        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
         public void UploadedFileBecomesTheVideoPath()
         {
             string file = MakeFile();
             string code = Upload(file);
-            string data = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code);
+            string data = new System.Net.Http.HttpClient().GetStringAsync(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code).Result;
             string path = Newtonsoft.Json.JsonConvert.DeserializeObject<ComplexVideo>(data).Video.VideoPath;
             Assert.Equal("/upload/" + Path.GetFileName(file), path);
-            Assert.Equal(File.ReadAllBytes(file), new System.Net.WebClient().DownloadData(APP.BaseUrl.TrimEnd('/') + path));
+            Assert.Equal(File.ReadAllBytes(file), new System.Net.Http.HttpClient().GetByteArrayAsync(APP.BaseUrl.TrimEnd('/') + path).Result);
         }
 
-        [Fact(Skip = "Mono's WCF client stalls from time to time against the stand-in host (issue 7 stays open)")]
+        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
         public void DownloadedFileIsTheSame()
         {
             string file = MakeFile();
@@ -99,7 +99,7 @@ namespace MIVINEXManage.Tests
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(saved));
         }
 
-        [Fact(Skip = "Mono's WCF client stalls from time to time against the stand-in host (issue 7 stays open)")]
+        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
         public void FilesAreListedAndDeleted()
         {
             string name = Ui.Unique("small") + ".txt";
@@ -113,7 +113,7 @@ namespace MIVINEXManage.Tests
             client.Close();
         }
 
-        [Fact(Skip = "Mono's WCF client stalls from time to time against the stand-in host (issue 7 stays open)")]
+        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
         public void MissingFileIsNotDownloaded()
         {
             string saved = Path.Combine(Path.GetTempPath(), Ui.Unique("saved") + ".mp4");

@@ -181,7 +181,7 @@ namespace MIVINEXManage.Tests
                 Assert.True(row >= 0);
                 string path = Videos(form).Rows[row].Cells["VideoPath"].Value.ToString();
                 Assert.Equal("/upload/" + Path.GetFileName(clip), path);
-                byte[] served = new System.Net.WebClient().DownloadData(APP.BaseUrl.TrimEnd('/') + path);
+                byte[] served = new System.Net.Http.HttpClient().GetByteArrayAsync(APP.BaseUrl.TrimEnd('/') + path).Result;
                 Assert.Equal(File.ReadAllBytes(clip), served);
                 Assert.StartsWith("/upload/", Videos(form).Rows[row].Cells["VideoCoverPic"].Value.ToString());
             }
@@ -204,7 +204,7 @@ namespace MIVINEXManage.Tests
 
         private static qc_Video GetVideo(string code)
         {
-            string data = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code);
+            string data = new System.Net.Http.HttpClient().GetStringAsync(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code).Result;
             return Newtonsoft.Json.JsonConvert.DeserializeObject<ComplexVideo>(data).Video;
         }
 
