@@ -23,7 +23,7 @@ namespace MIVINEXServer
     }
 
     /// <summary>Lives in the application's domain and hands each request to ASP.NET.</summary>
-    public partial class Host : MarshalByRefObject
+    public class Host : MarshalByRefObject
     {
         public override object InitializeLifetimeService()
         {
@@ -32,9 +32,6 @@ namespace MIVINEXServer
 
         public void Start(int port)
         {
-            // Requests wait on each other (a SOAP call reads its body while another is sent), so
-            // enough pool threads are started up front.
-            ThreadPool.SetMinThreads(32, 32);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
             listener.Start();
@@ -43,37 +40,9 @@ namespace MIVINEXServer
                 while (true)
                 {
                     HttpListenerContext ctx = listener.GetContext();
-                    ThreadPool.QueueUserWorkItem(_ =>
-                    {
-                        if (!ServeUpload(ctx)) HttpRuntime.ProcessRequest(new ListenerWorkerRequest(ctx));
-                    });
+                    ThreadPool.QueueUserWorkItem(_ => HttpRuntime.ProcessRequest(new ListenerWorkerRequest(ctx)));
                 }
             }) { IsBackground = true }.Start();
-        }
-    }
-
-    public partial class Host
-    {
-        /// <summary>Serves a file of the upload folder (/upload/ or /Upload/) as it is; false for any other request.</summary>
-        private static bool ServeUpload(HttpListenerContext ctx)
-        {
-            string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath);
-            if (ctx.Request.HttpMethod != "GET" || !path.StartsWith("/upload/", StringComparison.OrdinalIgnoreCase)) return false;
-            string file = Path.Combine(HttpRuntime.AppDomainAppPath, "upload", Path.GetFileName(path));
-            ctx.Response.KeepAlive = false;
-            if (File.Exists(file))
-            {
-                byte[] data = File.ReadAllBytes(file);
-                ctx.Response.ContentType = MimeMapping.GetMimeMapping(file);
-                ctx.Response.ContentLength64 = data.Length;
-                ctx.Response.OutputStream.Write(data, 0, data.Length);
-            }
-            else
-            {
-                ctx.Response.StatusCode = 404;
-            }
-            ctx.Response.Close();
-            return true;
         }
     }
 
