@@ -5,6 +5,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MIVINEXManage.SyncService;
 using Newtonsoft.Json;
@@ -50,6 +52,22 @@ namespace MIVINEXManage
             return new SyncWebServiceSoapClient(binding, new EndpointAddress(APP.BaseUrl + "SyncWebService.asmx"));
         }
 
+        /// <summary>
+        /// 在线程池上调用文件同步服务，等待时继续处理界面消息。
+        /// Mono's HttpWebRequest, under the WCF client, resumes its awaits on the caller's
+        /// SynchronizationContext: a call made and waited for on the UI thread would wait on itself.
+        /// </summary>
+        internal static T Call<T>(Func<T> call)
+        {
+            Task<T> task = Task.Run(call);
+            while (!task.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return task.GetAwaiter().GetResult();
+        }
+
         internal static Identify CreateIdentify()
         {
             Identify identify = new Identify();
@@ -90,7 +108,7 @@ namespace MIVINEXManage
                 {
                     byte[] chunk = new byte[read];
                     Array.Copy(buffer, chunk, read);
-                    if (!client.UpFile(identify, fileName, chunk, offset))
+                    if (!Call(() => client.UpFile(identify, fileName, chunk, offset)))
                     {
                         MessageBox.Show("视频上传失败!");
                         return;

@@ -74,7 +74,7 @@ namespace MIVINEXManage.Tests
             }
         }
 
-        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
+        [Fact]
         public void UploadedFileBecomesTheVideoPath()
         {
             string file = MakeFile();
@@ -85,7 +85,7 @@ namespace MIVINEXManage.Tests
             Assert.Equal(File.ReadAllBytes(file), new System.Net.Http.HttpClient().GetByteArrayAsync(APP.BaseUrl.TrimEnd('/') + path).Result);
         }
 
-        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
+        [Fact]
         public void DownloadedFileIsTheSame()
         {
             string file = MakeFile();
@@ -99,21 +99,25 @@ namespace MIVINEXManage.Tests
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(saved));
         }
 
-        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
+        [Fact]
         public void FilesAreListedAndDeleted()
         {
             string name = Ui.Unique("small") + ".txt";
-            SyncWebServiceSoapClient client = Client();
-            Assert.True(client.UpFile(Me(), name, new byte[] { 1, 2, 3 }, 0));
-            Assert.True(client.UpFile(Me(), name, new byte[] { 4, 5 }, 3));
-            dFileInfo listed = client.GetFilesList(Me()).Single(f => f.FileId == name);
-            Assert.Equal(5, listed.FileSize);
-            client.deleteFile(Me(), name);
-            Assert.DoesNotContain(client.GetFilesList(Me()), f => f.FileId == name);
-            client.Close();
+            // Off this thread, which holds forms: Mono's WCF client would resume its calls on it (see FormUpVideo.Call).
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                SyncWebServiceSoapClient client = Client();
+                Assert.True(client.UpFile(Me(), name, new byte[] { 1, 2, 3 }, 0));
+                Assert.True(client.UpFile(Me(), name, new byte[] { 4, 5 }, 3));
+                dFileInfo listed = client.GetFilesList(Me()).Single(f => f.FileId == name);
+                Assert.Equal(5, listed.FileSize);
+                client.deleteFile(Me(), name);
+                Assert.DoesNotContain(client.GetFilesList(Me()), f => f.FileId == name);
+                client.Close();
+            }).GetAwaiter().GetResult();
         }
 
-        [Fact(Skip = "Mono's HttpWebRequest, under its WCF client, stalls now and then after the reply has come (issue 7 stays open)")]
+        [Fact]
         public void MissingFileIsNotDownloaded()
         {
             string saved = Path.Combine(Path.GetTempPath(), Ui.Unique("saved") + ".mp4");
