@@ -54,8 +54,8 @@ namespace MIVINEXManage
 
         /// <summary>
         /// 在线程池上调用文件同步服务，等待时继续处理界面消息。
-        /// Mono's HttpWebRequest, under the WCF client, resumes its awaits on the caller's
-        /// SynchronizationContext: a call made and waited for on the UI thread would wait on itself.
+        /// Under Mono, the WCF client's reply comes back through the UI thread's messages: a call
+        /// waited for on the UI thread without pumping them would never return.
         /// </summary>
         internal static T Call<T>(Func<T> call)
         {

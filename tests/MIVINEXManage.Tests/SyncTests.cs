@@ -103,8 +103,8 @@ namespace MIVINEXManage.Tests
         public void FilesAreListedAndDeleted()
         {
             string name = Ui.Unique("small") + ".txt";
-            // Off this thread, which holds forms: Mono's WCF client would resume its calls on it (see FormUpVideo.Call).
-            System.Threading.Tasks.Task.Run(() =>
+            // As FormUpVideo.Call does: the calls run on a pool thread while this one, which holds forms, keeps pumping.
+            var calls = System.Threading.Tasks.Task.Run(() =>
             {
                 SyncWebServiceSoapClient client = Client();
                 Assert.True(client.UpFile(Me(), name, new byte[] { 1, 2, 3 }, 0));
@@ -114,7 +114,9 @@ namespace MIVINEXManage.Tests
                 client.deleteFile(Me(), name);
                 Assert.DoesNotContain(client.GetFilesList(Me()), f => f.FileId == name);
                 client.Close();
-            }).GetAwaiter().GetResult();
+            });
+            Ui.WaitFor(() => calls.IsCompleted);
+            calls.GetAwaiter().GetResult();
         }
 
         [Fact]
