@@ -26,6 +26,9 @@ namespace MIVINEXManage.SyncService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    // Mono's WCF client writes message headers by data-contract rules, whatever the format:
+    // this names the header's elements as the service reads them.
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
     public partial class Identify
     {
         
@@ -33,6 +36,7 @@ namespace MIVINEXManage.SyncService
         
         private string passWordField;
         
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string UserCode
         {
@@ -40,6 +44,7 @@ namespace MIVINEXManage.SyncService
             set { this.userCodeField = value; }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string PassWord
         {
