@@ -54,8 +54,8 @@ namespace MIVINEXManage
 
         /// <summary>
         /// 在线程池上调用文件同步服务，等待时继续处理界面消息。
-        /// Under Mono, the WCF client's reply comes back through the UI thread's messages: a call
-        /// waited for on the UI thread without pumping them would never return.
+        /// Under Mono, a WCF call waited for while the UI thread pumps no messages can stall after
+        /// its whole reply has come; made this way, the calls did not stall.
         /// </summary>
         internal static T Call<T>(Func<T> call)
         {
