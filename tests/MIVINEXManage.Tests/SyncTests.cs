@@ -79,8 +79,7 @@ namespace MIVINEXManage.Tests
         {
             string file = MakeFile();
             string code = Upload(file);
-            string data = new System.Net.Http.HttpClient().GetStringAsync(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code).Result;
-            string path = Newtonsoft.Json.JsonConvert.DeserializeObject<ComplexVideo>(data).Video.VideoPath;
+            string path = VideoTests.GetVideo(code).VideoPath;
             Assert.Equal("/upload/" + Path.GetFileName(file), path);
             Assert.Equal(File.ReadAllBytes(file), new System.Net.Http.HttpClient().GetByteArrayAsync(APP.BaseUrl.TrimEnd('/') + path).Result);
         }

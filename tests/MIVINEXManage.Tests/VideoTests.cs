@@ -202,7 +202,7 @@ namespace MIVINEXManage.Tests
             return new System.Net.Http.HttpClient().PostAsync(APP.BaseUrl + "api/client/home/PostVideo", content).Result.Content.ReadAsStringAsync().Result.Split('|')[0];
         }
 
-        private static qc_Video GetVideo(string code)
+        internal static qc_Video GetVideo(string code)
         {
             string data = new System.Net.Http.HttpClient().GetStringAsync(APP.BaseUrl + "api/client/home/GetSingleVideo?videoCode=" + code).Result;
             return Newtonsoft.Json.JsonConvert.DeserializeObject<ComplexVideo>(data).Video;
