@@ -53,9 +53,10 @@ namespace MIVINEXManage
         }
 
         /// <summary>
-        /// 在线程池上调用文件同步服务，等待时继续处理界面消息。
-        /// Under Mono, a WCF call waited for while the UI thread pumps no messages can stall after
-        /// its whole reply has come; made this way, the calls did not stall.
+        /// 在线程池上调用服务器，等待时继续处理界面消息。
+        /// Under Mono, an HttpWebRequest call (the WCF client's, or Upload_Request's) waited for
+        /// while the UI thread pumps no messages can stall after its whole reply has come; made
+        /// this way, the calls did not stall.
         /// </summary>
         internal static T Call<T>(Func<T> call)
         {

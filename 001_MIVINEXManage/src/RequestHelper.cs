@@ -159,7 +159,9 @@ namespace MIVINEXManage
                 stream.Close();
 
 
-               WebResponse response = request.GetResponse();
+               // The reply is awaited while the window pumps its messages, as the write loop above
+               // does: under Mono the request can resume its own work on this thread's messages.
+               WebResponse response = FormUpVideo.Call(() => request.GetResponse());
                 Stream s = response.GetResponseStream();
                 StreamReader sr = new StreamReader(s);
 
