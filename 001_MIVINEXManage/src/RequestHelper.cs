@@ -160,7 +160,7 @@ namespace MIVINEXManage
 
 
                // The reply is awaited while the window pumps its messages, as the write loop above
-               // does: under Mono the request can resume its own work on this thread's messages.
+               // does: under Mono, waiting without pumping now and then stalled for good.
                WebResponse response = FormUpVideo.Call(() => request.GetResponse());
                 Stream s = response.GetResponseStream();
                 StreamReader sr = new StreamReader(s);
