@@ -62,7 +62,7 @@ namespace MIVINEXManage
         {
             string fileId = Path.GetFileName(_SourcePath ?? "");
             Identify identify = FormUpVideo.CreateIdentify();
-            dFileInfo file = (FormUpVideo.Call(() => client.GetFilesList(identify)) ?? new dFileInfo[0]).FirstOrDefault(n => n.FileId == fileId);
+            dFileInfo file = (RequestHelper.Call(() => client.GetFilesList(identify)) ?? new dFileInfo[0]).FirstOrDefault(n => n.FileId == fileId);
             if (file == null)
             {
                 MessageBox.Show("服务器上不存在该文件!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -72,7 +72,7 @@ namespace MIVINEXManage
             using (FileStream fs = new FileStream(_SaveFilePath, FileMode.Create, FileAccess.Write))
             {
                 byte[] buffer;
-                while ((buffer = FormUpVideo.Call(() => client.DownloadFile(identify, fileId, fs.Length, BufferSize))) != null && buffer.Length > 0)
+                while ((buffer = RequestHelper.Call(() => client.DownloadFile(identify, fileId, fs.Length, BufferSize))) != null && buffer.Length > 0)
                 {
                     fs.Write(buffer, 0, buffer.Length);
                     progressBar1.Value = Math.Min(progressBar1.Maximum, progressBar1.Value + 1);

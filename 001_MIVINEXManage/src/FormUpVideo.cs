@@ -5,8 +5,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using MIVINEXManage.SyncService;
 using Newtonsoft.Json;
@@ -52,23 +50,6 @@ namespace MIVINEXManage
             return new SyncWebServiceSoapClient(binding, new EndpointAddress(APP.BaseUrl + "SyncWebService.asmx"));
         }
 
-        /// <summary>
-        /// 在线程池上调用服务器，等待时继续处理界面消息。
-        /// Under Mono, an HttpWebRequest call (the WCF client's, or Upload_Request's) waited for
-        /// while the UI thread pumps no messages can stall after its whole reply has come; made
-        /// this way, the calls did not stall.
-        /// </summary>
-        internal static T Call<T>(Func<T> call)
-        {
-            Task<T> task = Task.Run(call);
-            while (!task.IsCompleted)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return task.GetAwaiter().GetResult();
-        }
-
         internal static Identify CreateIdentify()
         {
             Identify identify = new Identify();
@@ -109,7 +90,7 @@ namespace MIVINEXManage
                 {
                     byte[] chunk = new byte[read];
                     Array.Copy(buffer, chunk, read);
-                    if (!Call(() => client.UpFile(identify, fileName, chunk, offset)))
+                    if (!RequestHelper.Call(() => client.UpFile(identify, fileName, chunk, offset)))
                     {
                         MessageBox.Show("视频上传失败!");
                         return;

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 
@@ -10,6 +12,23 @@ namespace MIVINEXManage
 {
     public class RequestHelper
     {
+        /// <summary>
+        /// 在线程池上调用服务器，等待时继续处理界面消息。
+        /// Under Mono, an HttpWebRequest call (the WCF client's, or Upload_Request's) waited for
+        /// while the UI thread pumps no messages can stall after its whole reply has come; made
+        /// this way, the calls did not stall.
+        /// </summary>
+        internal static T Call<T>(Func<T> call)
+        {
+            Task<T> task = Task.Run(call);
+            while (!task.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return task.GetAwaiter().GetResult();
+        }
+
         #region 介于请求类型Post和回调类型util3.6文件上传,状态：完成
 
         /// <summary>
@@ -161,7 +180,7 @@ namespace MIVINEXManage
 
                // The reply is awaited while the window pumps its messages, as the write loop above
                // does: under Mono, waiting without pumping now and then stalled for good.
-               WebResponse response = FormUpVideo.Call(() => request.GetResponse());
+               WebResponse response = Call(() => request.GetResponse());
                 Stream s = response.GetResponseStream();
                 StreamReader sr = new StreamReader(s);
 

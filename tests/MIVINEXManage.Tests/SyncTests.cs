@@ -102,7 +102,7 @@ namespace MIVINEXManage.Tests
         public void FilesAreListedAndDeleted()
         {
             string name = Ui.Unique("small") + ".txt";
-            // As FormUpVideo.Call does: the calls run on a pool thread while this one, which holds forms, keeps pumping.
+            // As RequestHelper.Call does: the calls run on a pool thread while this one, which holds forms, keeps pumping.
             var calls = System.Threading.Tasks.Task.Run(() =>
             {
                 SyncWebServiceSoapClient client = Client();
