@@ -306,6 +306,7 @@ namespace MIVINEXManage
                     EducationTypeModel.typeCode = qqtxtKey.Text.ToString();
                     EducationTypeModel.typeName = qqtxtName.Text.ToString();
                     EducationTypeModel.Describe = qqtxtDescirbe.Text.ToString();
+                    EducationTypeModel.SortNum = (int)Convert.ToInt16(qqtxtSort.Value.ToString());
                     EducationTypeModel.UpdateDate = System.DateTime.Now;
                     EducationTypeModel.CreateDate = System.DateTime.Now;
                     EducationTypeModel.UpdatePerson = PubClass.InstanceUser.UserCode;

@@ -7,8 +7,8 @@ namespace MIVINEXManage
     public partial class FormPaperAdd : FormBase
     {
         /// <summary>
-        /// Null until the first save. It is then reused by later saves from the same dialog, so
-        /// creation date and person are stamped only once.
+        /// The stored paper when editing, else null until the first save. It is then reused by
+        /// later saves from the same dialog, so creation date and person are stamped only once.
         /// </summary>
         qc_Papers _objPaper = null;
 
@@ -94,11 +94,12 @@ namespace MIVINEXManage
                 }
 
                 // The caller's grade selection goes into the education-type box, which is the box
-                // the grade check in SaveData reads.
+                // the grade check in SaveData reads, and into the grade code that SaveData stores.
                 if (selectgradeCode != "")
                 {
                     this.qqTxtEduType.Text = selectgradeText;
                     this.qqTxtEduType.Tag = selectgradeCode;
+                    this.qqTxtGradeCode.Tag = selectgradeCode;
                 }
 
                 if (!string.IsNullOrEmpty(selectcourseCode))
@@ -126,7 +127,7 @@ namespace MIVINEXManage
             else
             {
                 PaperService service = new PaperService();
-                qc_Papers _objPaper = service.GetSinglePaper(paperCode);
+                _objPaper = service.GetSinglePaper(paperCode);
                 this.paperCode = _objPaper.PaperCode;
                 this.qqTxtPaperName.Text = _objPaper.PaperName;
                 this.qqTxtPaperYear.Text = _objPaper.PaperYear;

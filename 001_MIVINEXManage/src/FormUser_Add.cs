@@ -109,6 +109,10 @@ namespace MIVINEXManage
                             qqTextPassword.Text = view_schoolTeacher.Pass;
                             qqTextBoxPhone.Text = view_schoolTeacher.Phone;
                             qqTextBoxEmail.Text = view_schoolTeacher.Email;
+                            _objTeacher.userModel.UserDescribe = view_schoolTeacher.UserDescribe;
+                            // The page may have loaded first, before the description was known.
+                            if (isOnce)
+                                webBrowser1.Document.InvokeScript("setHtml", new string[] { _objTeacher.userModel.UserDescribe ?? "" });
                         }
                     });
                     client.DownloadStringAsync(url);
@@ -170,6 +174,7 @@ namespace MIVINEXManage
                 _objTeacher.userModel.Email = qqTextBoxEmail.Text;
                 _objTeacher.userModel.Phone = qqTextBoxPhone.Text;
                 _objTeacher.userModel.Pass = qqTextPassword.Text;
+                _objTeacher.userModel.Sex = comboBoxSex.SelectedIndex == 0 ? "男" : "女";
 
                 _objTeacher.userModel.CreateDate = DateTime.Now;
                 _objTeacher.userModel.Role = 3;
@@ -217,6 +222,7 @@ namespace MIVINEXManage
                 _objTeacher.userModel.Sex = comboBoxSex.SelectedIndex == 0 ? "男" : "女";
                 _objTeacher.userModel.Pass = qqTextPassword.Text;
                 _objTeacher.userModel.Phone = qqTextBoxPhone.Text;
+                _objTeacher.userModel.Email = qqTextBoxEmail.Text;
                 _objTeacher.userModel.Role = 3;
                 _objTeacher.isaudit = qqChbIsautit.Checked ? 3 : 1;
                 string describe = webBrowser1.Document.InvokeScript("getHtml").ToString();

@@ -122,6 +122,9 @@ namespace MIVINEXManage
                             this.qqTxtVideoConv.Text = this._objVideo.VideoCoverPic;
                             this.qqTxtVideoPath.Text = this._objVideo.VideoPath;
                             this.qqIsRecommandCheck.Checked = this._objVideo.IsRecommand == 1 ? true : false;
+                            // The page may have loaded first and shown the placeholder.
+                            if (isOnce)
+                                webBrowser1.Document.InvokeScript("setHtml", new object[] { _objVideo.VideoAbstruct ?? "" });
                         }
                     };
                     client.DownloadStringAsync(uri);
@@ -482,8 +485,9 @@ namespace MIVINEXManage
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // The editor is filled only on the first DocumentCompleted. An existing video gets its
-            // stored description and a new one gets the placeholder. Mono's InvokeScript cannot
-            // pass a null argument, so a missing description is sent as "".
+            // stored description (or, when it arrives later, the reply handler sets it) and a new
+            // one gets the placeholder. Mono's InvokeScript cannot pass a null argument, so a
+            // missing description is sent as "".
             if (!isOnce)
             {
                 if (_objVideo != null)

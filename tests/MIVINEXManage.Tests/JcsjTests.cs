@@ -61,13 +61,18 @@ namespace MIVINEXManage.Tests
         [Fact]
         public void AddedEntryAppearsInTheGrid()
         {
-            string name = Ui.Unique("视频类型");
-            using (FormJcsj form = Open("视频类型"))
+            string name = Ui.Unique("教育类型");
+            using (FormJcsj form = Open("教育类型"))
             {
-                Assert.Empty(Ui.Run(() => Ui.Click(form, "qqBtnAdd_Click"), Save(name)));
-                Assert.True(Ui.Row(Grid(form), "VideoTypeName", name) >= 0);
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "qqBtnAdd_Click"), dlg =>
+                {
+                    Ui.Get<NumericUpDown>(dlg, "qqtxtSort").Value = 3;
+                    Save(name)(dlg);
+                }));
+                Assert.True(Ui.Row(Grid(form), "typeName", name) >= 0);
             }
-            Assert.Contains(APP.VideoTypeItems, n => n.VideoTypeName == name);
+            qc_educationtype added = APP.EducationtypeItems.Single(n => n.typeName == name);
+            Assert.Equal(3, new EducationTypeService().GetSingleEducationType(added.typeCode).SortNum);
         }
 
         [Fact]

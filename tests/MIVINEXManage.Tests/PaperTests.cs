@@ -22,7 +22,7 @@ namespace MIVINEXManage.Tests
             return new PaperService().SavePaper(new qc_Papers
             {
                 PaperCode = "", PaperName = Ui.Unique("试卷"), PaperYear = "2016", PaperTypesCode = "PT01", GradeCode = "G01",
-                CourseCode = "C02", CreatePerson = "T001", IsFree = 1, TotalScore = 100, LongTime = 90
+                CourseCode = "C02", CreatePerson = "T001", CreateDate = new System.DateTime(2016, 3, 1), IsFree = 1, TotalScore = 100, LongTime = 90
             }).Split('|')[0];
         }
 
@@ -82,6 +82,16 @@ namespace MIVINEXManage.Tests
                 int row = Ui.Row(Papers(form), "PaperName", name);
                 Assert.True(row >= 0);
                 Assert.Equal("数学", Papers(form).Rows[row].Cells["CourseName"].Value);
+                // With year, subject, grade and type selected in the tree, the dialog comes filled in.
+                name = Ui.Unique("年级试卷");
+                Ui.Select(Ui.Get<TreeView>(form, "treeView1"), "2016", "数学", "一年级", "单元测试");
+                seen = Ui.Run(() => Ui.Click(form, "btnPaperAdd_Click"), dlg =>
+                {
+                    Ui.Get<Control>(dlg, "qqTxtPaperName").Text = name;
+                    Ui.Click(dlg, "qqBtnOk_Click");
+                });
+                Assert.Equal(new[] { "保存成功!" }, seen);
+                Assert.True(Ui.Row(Papers(form), "PaperName", name) >= 0);
             }
         }
 
@@ -90,6 +100,8 @@ namespace MIVINEXManage.Tests
         {
             string code = NewPaper();
             string name = Ui.Unique("改名试卷");
+            // The administrator edits the teacher's paper.
+            Ui.SignInAs("admin");
             using (var form = Ui.Show(new FormPaperAndQuestionList()))
             {
                 Ui.Pick(Papers(form), "PaperCode", code);
@@ -99,7 +111,10 @@ namespace MIVINEXManage.Tests
                     Ui.Click(dlg, "qqBtnOk_Click");
                 });
             }
-            Assert.Equal(name, new PaperService().GetSinglePaper(code).PaperName);
+            qc_Papers saved = new PaperService().GetSinglePaper(code);
+            Assert.Equal(name, saved.PaperName);
+            Assert.Equal("T001", saved.CreatePerson);
+            Assert.Equal(new System.DateTime(2016, 3, 1), saved.CreateDate);
         }
 
         [Fact]

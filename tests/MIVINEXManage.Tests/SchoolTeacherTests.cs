@@ -37,6 +37,7 @@ namespace MIVINEXManage.Tests
             {
                 Ui.Get<Control>(dlg, "qqTxtTeacherName").Text = name;
                 Ui.Get<Control>(dlg, "qqTxtSchoolName").Text = "星河网校";
+                Ui.Get<ComboBox>(dlg, "comboBoxSex").SelectedIndex = 0;
                 // The picture as the picker leaves it: the path, with the bare name in Tag.
                 Ui.Get<Control>(dlg, "qqTxtHeadpic").Text = picture;
                 Ui.Get<Control>(dlg, "qqTxtHeadpic").Tag = Path.GetFileName(picture);
@@ -59,6 +60,7 @@ namespace MIVINEXManage.Tests
         public void TeacherIsAddedAndEdited()
         {
             string name = Ui.Unique("网校老师");
+            string renamed = Ui.Unique("改名老师");
             string picture = Picture();
             using (var form = Open())
             {
@@ -70,17 +72,22 @@ namespace MIVINEXManage.Tests
                 view_userInfo added = new UserService().GetViewUserSingle(code);
                 Assert.Equal("/upload/" + Path.GetFileName(picture), added.HeadPic);
                 Assert.Equal("<p>老师简介</p>", added.UserDescribe);
+                Assert.Equal("男", added.Sex);
 
-                string renamed = Ui.Unique("改名老师");
                 Ui.Pick(Grid(form), "UserCode", code);
                 seen = Ui.Run(() => Ui.Click(form, "qqButton2_Click"), dlg =>
                 {
                     Ui.WaitFor(() => Ui.Get<Control>(dlg, "qqTxtTeacherName").Text == name);
+                    Ui.WaitFor(() => Ui.Html(Ui.Get<WebBrowser>(dlg, "webBrowser1")) == "<p>老师简介</p>");
                     Ui.Get<Control>(dlg, "qqTxtTeacherName").Text = renamed;
+                    Ui.Get<Control>(dlg, "qqTextBoxEmail").Text = "renamed@example.com";
                     Ui.Click(dlg, "qqBtnSave_Click");
                 });
                 Assert.Equal(new[] { "保存成功!" }, seen);
                 Assert.True(Ui.Row(Grid(form), "UserName", renamed) >= 0);
+                view_userInfo edited = new UserService().GetViewUserSingle(code);
+                Assert.Equal("<p>老师简介</p>", edited.UserDescribe);
+                Assert.Equal("renamed@example.com", edited.Email);
             }
         }
 

@@ -228,7 +228,9 @@ namespace MIVINEXManage.Tests
                 Assert.Equal(new[] { "保存成功!" }, seen);
                 Assert.True(Ui.Row(Videos(form), "VideoName", name) >= 0);
             }
-            Assert.Equal(name, GetVideo(code).VideoName);
+            qc_Video saved = GetVideo(code);
+            Assert.Equal(name, saved.VideoName);
+            Assert.Equal("<p>简介</p>", saved.VideoAbstruct);
         }
 
         [Fact]
