@@ -73,6 +73,17 @@ namespace MIVINEXManage.Tests
             string name = Ui.Unique("待审老师");
             string approved = NewUser(name + "A", "1");
             string rejected = NewUser(name + "B", "1");
+            using (FormUserList form = Search("newteacher"))
+            {
+                // The seeded teacher's three certificate pictures are shown.
+                Ui.Pick(Grid(form), "UserCode", "T002");
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "qqButton3_Click"), dlg =>
+                {
+                    foreach (string picture in new[] { "picCertificatPic", "picIdentityCardPic1", "picIdentityCardPic2" })
+                        Assert.NotNull(Ui.Get<PictureBox>(dlg, picture).Image);
+                    dlg.DialogResult = DialogResult.Cancel;
+                }));
+            }
             using (FormUserList form = Search(name))
             {
                 Ui.Pick(Grid(form), "UserCode", approved);
