@@ -196,8 +196,8 @@ namespace MIVINEXManage
             this.btnChooseCover.Location = new Point(326, 111);
             this.btnChooseCover.Size = new Size(30, 23);
             this.btnChooseCover.Click += new EventHandler(this.btnChooseCover_Click);
-            this.dtpBegin = new DateTimePicker { Name = "dtpBegin", Location = new Point(90, 304), Size = new Size(230, 21) };
-            this.dtpEnd = new DateTimePicker { Name = "dtpEnd", Location = new Point(90, 336), Size = new Size(230, 21) };
+            this.dtpBegin = new DateTimePicker { Name = "dtpBegin", Location = new Point(90, 304), Size = new Size(230, 21), Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm" };
+            this.dtpEnd = new DateTimePicker { Name = "dtpEnd", Location = new Point(90, 336), Size = new Size(230, 21), Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm" };
             this.Controls.Add(new Label { Text = "开始时间：", AutoSize = true, Location = new Point(12, 307) });
             this.Controls.Add(new Label { Text = "结束时间：", AutoSize = true, Location = new Point(12, 339) });
             this.Controls.Add(this.dtpBegin);
