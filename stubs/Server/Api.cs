@@ -311,6 +311,10 @@ namespace MIVINEXServer
         /// <summary>Creates or updates the teacher and links them to the school.</summary>
         private static string SaveSchoolTeacher(schoolTeacher teacher, Dict<qc_User> users)
         {
+            // Sign-in compares MD5 hashes. An edit that leaves the password box alone sends the stored hash back.
+            qc_User stored = users.Find(teacher.userModel.UserCode);
+            if (teacher.userModel.Pass != null && (stored == null || stored.Pass != teacher.userModel.Pass))
+                teacher.userModel.Pass = new Identify().MD5String(teacher.userModel.Pass);
             string result = users.Save(teacher.userModel);
             string userCode = result.Split('|')[0];
             SchoolTeacher link = D.SchoolTeachers.FirstOrDefault(x => x.UserCode == userCode && x.SchoolCode == teacher.schoolcode);

@@ -38,6 +38,7 @@ namespace MIVINEXManage.Tests
                 Ui.Get<Control>(dlg, "qqTxtTeacherName").Text = name;
                 Ui.Get<Control>(dlg, "qqTxtSchoolName").Text = "星河网校";
                 Ui.Get<ComboBox>(dlg, "comboBoxSex").SelectedIndex = 0;
+                Ui.Get<Control>(dlg, "qqTextPassword").Text = "li5678";
                 // The picture as the picker leaves it: the path, with the bare name in Tag.
                 Ui.Get<Control>(dlg, "qqTxtHeadpic").Text = picture;
                 Ui.Get<Control>(dlg, "qqTxtHeadpic").Tag = Path.GetFileName(picture);
@@ -88,6 +89,12 @@ namespace MIVINEXManage.Tests
                 view_userInfo edited = new UserService().GetViewUserSingle(code);
                 Assert.Equal("<p>老师简介</p>", edited.UserDescribe);
                 Assert.Equal("renamed@example.com", edited.Email);
+            }
+            // The teacher signs in with the password typed when added, which the edit kept.
+            using (FormLogin login = new FormLogin())
+            {
+                Assert.Empty(Ui.SignIn(login, renamed, "li5678"));
+                Assert.Equal(DialogResult.OK, login.DialogResult);
             }
         }
 
