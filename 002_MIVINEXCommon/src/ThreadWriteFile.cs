@@ -58,6 +58,7 @@ namespace MIVINEX.Common
         public void write()
         {
             bool error = true;
+            int tries = 0;
             while (error)
             {
                 try
@@ -73,6 +74,9 @@ namespace MIVINEX.Common
                 }
                 catch
                 {
+                    //文件被占用时稍候重试，多次失败则抛出
+                    if (++tries >= 10) throw;
+                    System.Threading.Thread.Sleep(100);
                 }
             }
 

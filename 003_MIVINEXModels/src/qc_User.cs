@@ -118,7 +118,7 @@ namespace MIVINEXModels
         /// <summary>
         /// 积分
         /// </summary>
-        public Nullable<int> UserScore { get; set; }
+        public Nullable<int> UserScore { get { return _userscore; } set { _userscore = value; } }
         /// <summary>
         /// 默认积分
         /// </summary>

@@ -112,6 +112,8 @@ namespace MIVINEXManage.Tests
                 Assert.Equal(5, listed.FileSize);
                 client.deleteFile(Me(), name);
                 Assert.DoesNotContain(client.GetFilesList(Me()), f => f.FileId == name);
+                // A name that the folder holds as a directory cannot be written: the service says so.
+                Assert.Throws<System.ServiceModel.FaultException>(() => client.UpFile(Me(), "headpic", new byte[] { 1 }, 0));
                 client.Close();
             });
             Ui.WaitFor(() => calls.IsCompleted);
