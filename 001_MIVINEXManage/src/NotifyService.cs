@@ -61,12 +61,17 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                response = client.DeleteAsync(uri).Result;
+                using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+                {
+                    response = client.DeleteAsync(uri).Result;
+                }
             }, null, null);
 
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (response)
+            {
+                string strResult = response.Content.ReadAsStringAsync().Result;
+                return strResult;
+            }
         }
     }
 }

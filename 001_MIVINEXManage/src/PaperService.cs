@@ -127,10 +127,14 @@ namespace MIVINEXManage
             ms.Position = 0;
             HttpContent content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            HttpClient httpClient = new HttpClient();
-            HttpResponseMessage response = httpClient.PostAsync(address, content).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-            return result;
+            using (HttpClient httpClient = new HttpClient())
+            {
+                using (HttpResponseMessage response = httpClient.PostAsync(address, content).Result)
+                {
+                    string result = response.Content.ReadAsStringAsync().Result;
+                    return result;
+                }
+            }
         }
 
 
@@ -152,14 +156,19 @@ namespace MIVINEXManage
                 ms.Position = 0;
                 HttpContent content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                HttpClient httpClient = new HttpClient();
-                response = httpClient.DeleteAsync(address).Result;
+                using (HttpClient httpClient = new HttpClient())
+                {
+                    response = httpClient.DeleteAsync(address).Result;
+                }
                                                
             });
             // Reached only after a completed request, since failures are rethrown. A non-success
             // status still returns its body text.
-            string result = response.Content.ReadAsStringAsync().Result;
-            return result;
+            using (response)
+            {
+                string result = response.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
     }
 }

@@ -58,10 +58,14 @@ namespace MIVINEXManage
             ms.Position = 0;
             HttpContent content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            HttpClient httpClient = new HttpClient();
-            HttpResponseMessage response = httpClient.PostAsync(address, content).Result;
-            string result = response.Content.ReadAsStringAsync().Result;
-            return result;
+            using (HttpClient httpClient = new HttpClient())
+            {
+                using (HttpResponseMessage response = httpClient.PostAsync(address, content).Result)
+                {
+                    string result = response.Content.ReadAsStringAsync().Result;
+                    return result;
+                }
+            }
         }
 
         /// <summary>
@@ -111,13 +115,18 @@ namespace MIVINEXManage
                 ms.Position = 0;
                 HttpContent content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                HttpClient httpClient = new HttpClient();
-                response = httpClient.DeleteAsync(address).Result;                       
+                using (HttpClient httpClient = new HttpClient())
+                {
+                    response = httpClient.DeleteAsync(address).Result;                       
+                }
             });
             // Runs only if the delete request completed. The body text is returned even for a
             // non-success status.
-            string result = response.Content.ReadAsStringAsync().Result;
-            return result;
+            using (response)
+            {
+                string result = response.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
     }
 }

@@ -300,7 +300,8 @@ namespace MIVINEXManage
                 Stream stream2 = response.GetResponseStream();
                 StreamReader reader2 = new StreamReader(stream2);
                 rsp = reader2.ReadToEnd();
-
+                reader2.Close();
+                response.Close();
             }
             catch (Exception)
             {
@@ -412,6 +413,8 @@ namespace MIVINEXManage
                 Stream st = myrp.GetResponseStream();
                 Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
                 long totalDownloadedByte = myrp.ContentLength;
+                // A reply without a length (-1, as when chunked) shows no progress.
+                if (totalDownloadedByte < 0) prog = null;
                 if (prog != null)
                 {
                     prog.Maximum = (int)totalDownloadedByte;

@@ -25,10 +25,14 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-            System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-            var response =  client.PostAsync(uri, _postStream).Result;
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                using (var response =  client.PostAsync(uri, _postStream).Result)
+                {
+                    string strResult = response.Content.ReadAsStringAsync().Result;
+                    return strResult;
+                }
+            }
         }
 
         public string SaveUser(MIVINEXModels.qc_User _objUser)
@@ -45,10 +49,14 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-            System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-            var response = client.PostAsync(uri, _postStream).Result;
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                using (var response = client.PostAsync(uri, _postStream).Result)
+                {
+                    string strResult = response.Content.ReadAsStringAsync().Result;
+                    return strResult;
+                }
+            }
         }
 
         /// <summary>
@@ -96,12 +104,17 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                response = client.DeleteAsync(uri).Result;
+                using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+                {
+                    response = client.DeleteAsync(uri).Result;
+                }
             }, null, null);
 
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (response)
+            {
+                string strResult = response.Content.ReadAsStringAsync().Result;
+                return strResult;
+            }
         }
     }
 }

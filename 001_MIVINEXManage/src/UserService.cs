@@ -26,10 +26,14 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-            System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-            var response =  client.PostAsync(uri, _postStream).Result;
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                using (var response =  client.PostAsync(uri, _postStream).Result)
+                {
+                    string strResult = response.Content.ReadAsStringAsync().Result;
+                    return strResult;
+                }
+            }
         }
 
         public string SaveUser(MIVINEXModels.qc_User _objUser)
@@ -46,10 +50,14 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-            System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-            var response = client.PostAsync(uri, _postStream).Result;
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                using (var response = client.PostAsync(uri, _postStream).Result)
+                {
+                    string strResult = response.Content.ReadAsStringAsync().Result;
+                    return strResult;
+                }
+            }
         }
 
         /// <summary>
@@ -214,11 +222,15 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-            System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-            var response = client.PostAsync(uri, _postStream).Result;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                using (var response = client.PostAsync(uri, _postStream).Result)
+                {
 
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+                    string strResult = response.Content.ReadAsStringAsync().Result;
+                    return strResult;
+                }
+            }
         }
 
 
@@ -304,12 +316,17 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                response = client.DeleteAsync(uri).Result;
+                using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+                {
+                    response = client.DeleteAsync(uri).Result;
+                }
             }, null, null);
 
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (response)
+            {
+                string strResult = response.Content.ReadAsStringAsync().Result;
+                return strResult;
+            }
         }
 
 
@@ -326,12 +343,17 @@ namespace MIVINEXManage
             LogHelper.Logger("DeleteUser", "删除用户信息", ErrorHandle.Throw, () => {
 
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteSchoolUser?id=" + Uri.EscapeDataString(id ?? "") + "&SchoolCode=" + Uri.EscapeDataString(schoolcode ?? "") + ""));
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                response = client.DeleteAsync(uri).Result;
+                using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+                {
+                    response = client.DeleteAsync(uri).Result;
+                }
             }, null, null);
 
-            string strResult = response.Content.ReadAsStringAsync().Result;
-            return strResult;
+            using (response)
+            {
+                string strResult = response.Content.ReadAsStringAsync().Result;
+                return strResult;
+            }
         }
 
         public class schoolCodeClass

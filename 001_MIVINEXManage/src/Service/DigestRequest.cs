@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 
@@ -170,6 +172,18 @@ namespace MIVINEXManage.Service
                             break;
                     }
 
+                    // WebClient does not undo the gzip or deflate encoding that the headers ask for.
+                    string encoding = (webClient.ResponseHeaders == null ? null : webClient.ResponseHeaders["Content-Encoding"]) ?? "";
+                    if (encoding.ToLower() == "gzip" || encoding.ToLower() == "deflate")
+                    {
+                        using (MemoryStream packed = new MemoryStream(bytes2))
+                        using (Stream unpacked = encoding.ToLower() == "gzip" ? (Stream)new GZipStream(packed, CompressionMode.Decompress) : new DeflateStream(packed, CompressionMode.Decompress))
+                        using (MemoryStream plain = new MemoryStream())
+                        {
+                            unpacked.CopyTo(plain);
+                            bytes2 = plain.ToArray();
+                        }
+                    }
                     // The reply is decoded as UTF-8 whatever charset the server declares.
                     result = Encoding.UTF8.GetString(bytes2);
                 }

@@ -90,12 +90,17 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                // The status is not checked; whatever body comes back is returned to the caller.
-                response = client.PostAsync(uri, content).Result;
+                using (var client = new HttpClient())
+                {
+                    // The status is not checked; whatever body comes back is returned to the caller.
+                    response = client.PostAsync(uri, content).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
 
         /// <summary>
@@ -109,7 +114,7 @@ namespace MIVINEXManage.Service
             LogHelper.Logger("DirectService", "审核直播频道", ErrorHandle.Throw, () =>
             {
                 // status is "1" when the caller omits it.
-                var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditDirect?ids=" + ids+"&status="+status));
+                var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditDirect?ids=" + Uri.EscapeDataString(string.Join(",", ids)) + "&status=" + status));
                 var data = JsonConvert.SerializeObject(ids);
                 var serializer = new DataContractJsonSerializer(typeof(string[]));
                 var ms = new MemoryStream();
@@ -119,11 +124,16 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                response = client.PostAsync(uri, content).Result;
+                using (var client = new HttpClient())
+                {
+                    response = client.PostAsync(uri, content).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
 
         //删除直播频道
@@ -142,12 +152,17 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                // The reply body is returned whatever the status code.
-                response = client.DeleteAsync(uri).Result;
+                using (var client = new HttpClient())
+                {
+                    // The reply body is returned whatever the status code.
+                    response = client.DeleteAsync(uri).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
     }
 }

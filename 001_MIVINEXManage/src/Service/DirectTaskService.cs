@@ -23,9 +23,9 @@ namespace MIVINEXManage.Service
             DataTable tempList = new DataTable();
             LogHelper.Logger("DirectTaskService", "获取专辑信息", ErrorHandle.Throw, () =>
             {
-                // Parameters are concatenated unescaped and empty ones are still sent, e.g. only
-                // keyCode "K1" gives "?gradeCode=&courseCode=&userCode=&keyCode=K1&approveState=".
-                Uri _RestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetDirectTaskList?gradeCode=" + gradeCode + "&courseCode=" + coursecode + "&userCode=" + userCode + "&keyCode=" + keyCode + "&approveState=" + approveState));
+                // Parameters are escaped and empty ones are still sent, e.g. only keyCode "K1"
+                // gives "?gradeCode=&courseCode=&userCode=&keyCode=K1&approveState=".
+                Uri _RestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetDirectTaskList?gradeCode=" + Uri.EscapeDataString(gradeCode ?? "") + "&courseCode=" + Uri.EscapeDataString(coursecode ?? "") + "&userCode=" + Uri.EscapeDataString(userCode ?? "") + "&keyCode=" + Uri.EscapeDataString(keyCode ?? "") + "&approveState=" + Uri.EscapeDataString(approveState ?? "")));
 
                 using (var client = new HttpClient())
                 {
@@ -89,12 +89,17 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                // The status is not checked; the body is returned as is.
-                response = client.PostAsync(uri, content).Result;
+                using (var client = new HttpClient())
+                {
+                    // The status is not checked; the body is returned as is.
+                    response = client.PostAsync(uri, content).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
 
         /// <summary>
@@ -105,9 +110,9 @@ namespace MIVINEXManage.Service
         public string AuditDriectTask(string[] ids)
         {
             HttpResponseMessage response = null;
-            LogHelper.Logger("DirectTaskService", "审核专辑信息", ErrorHandle.Throw, () =>
+            LogHelper.Logger("DirectTaskService", "审核直播课题", ErrorHandle.Throw, () =>
             {
-                var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditSpecial?ids=" + ids));
+                var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditDirectTask?ids=" + Uri.EscapeDataString(string.Join(",", ids))));
                 var data = JsonConvert.SerializeObject(ids);
                 var serializer = new DataContractJsonSerializer(typeof(string[]));
                 var ms = new MemoryStream();
@@ -117,11 +122,16 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                response = client.PostAsync(uri, content).Result;
+                using (var client = new HttpClient())
+                {
+                    response = client.PostAsync(uri, content).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
         //删除直播课题
         public string DeleteDriectTask(string id)
@@ -139,12 +149,17 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var client = new HttpClient();
-                // The reply body is returned whatever the status code.
-                response = client.DeleteAsync(uri).Result;
+                using (var client = new HttpClient())
+                {
+                    // The reply body is returned whatever the status code.
+                    response = client.DeleteAsync(uri).Result;
+                }
             });
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (response)
+            {
+                string resultContent = response.Content.ReadAsStringAsync().Result;
+                return resultContent;
+            }
         }
     }
 }

@@ -76,11 +76,15 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            var client = new HttpClient();
-            // The status is not checked; an error reply's body is returned like a success.
-            var response = client.PostAsync(uri, content).Result;
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            return resultContent;
+            using (var client = new HttpClient())
+            {
+                // The status is not checked; an error reply's body is returned like a success.
+                using (var response = client.PostAsync(uri, content).Result)
+                {
+                    string resultContent = response.Content.ReadAsStringAsync().Result;
+                    return resultContent;
+                }
+            }
         }
 
         #region 删除教育类型信息

@@ -52,12 +52,16 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            var client = new HttpClient();
-            var response = client.PostAsync(uri, content).Result;
-            string resultContent = response.Content.ReadAsStringAsync().Result;
-            // Only "true" or "false" (any case, surrounding whitespace allowed) parse; a quoted
-            // "\"true\"" or an error page throws FormatException.
-            return Convert.ToBoolean(resultContent);
+            using (var client = new HttpClient())
+            {
+                using (var response = client.PostAsync(uri, content).Result)
+                {
+                    string resultContent = response.Content.ReadAsStringAsync().Result;
+                    // Only "true" or "false" (any case, surrounding whitespace allowed) parse; a quoted
+                    // "\"true\"" or an error page throws FormatException.
+                    return Convert.ToBoolean(resultContent);
+                }
+            }
         }
     }
 }

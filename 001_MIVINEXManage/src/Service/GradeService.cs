@@ -69,14 +69,18 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            var client = new System.Net.Http.HttpClient();
-            // This runs outside LogHelper.Logger, so network errors reach the caller directly. The
-            // status code is not checked, so an error body is returned like a success.
-            var message = client.PostAsync(url, httpcontent).Result;
+            using (var client = new System.Net.Http.HttpClient())
+            {
+                // This runs outside LogHelper.Logger, so network errors reach the caller directly. The
+                // status code is not checked, so an error body is returned like a success.
+                using (var message = client.PostAsync(url, httpcontent).Result)
+                {
 
-            var result = message.Content.ReadAsStringAsync().Result;
+                    var result = message.Content.ReadAsStringAsync().Result;
 
-            return result;
+                    return result;
+                }
+            }
         }
         //删除
         public string DeleteGrade(string gradeCode)

@@ -73,14 +73,18 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             HttpContent httpcontent = new StreamContent(mstream);
             httpcontent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            var client = new HttpClient();
-            // Not wrapped in LogHelper.Logger, so failures propagate unlogged. Any status,
-            // including errors, yields its body as the return value.
-            var message = client.PostAsync(url, httpcontent).Result;
+            using (var client = new HttpClient())
+            {
+                // Not wrapped in LogHelper.Logger, so failures propagate unlogged. Any status,
+                // including errors, yields its body as the return value.
+                using (var message = client.PostAsync(url, httpcontent).Result)
+                {
 
-            var result = message.Content.ReadAsStringAsync().Result;
+                    var result = message.Content.ReadAsStringAsync().Result;
 
-            return result;
+                    return result;
+                }
+            }
         }
         //删除
         public string DeleteKnowledge(string KnowledgeCode)

@@ -71,14 +71,18 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            var client = new System.Net.Http.HttpClient();
-            // The caller gets the raw response text whatever the status code. Exceptions here
-            // bypass LogHelper.Logger.
-            var message = client.PostAsync(url, httpcontent).Result;
+            using (var client = new System.Net.Http.HttpClient())
+            {
+                // The caller gets the raw response text whatever the status code. Exceptions here
+                // bypass LogHelper.Logger.
+                using (var message = client.PostAsync(url, httpcontent).Result)
+                {
 
-            var result = message.Content.ReadAsStringAsync().Result;
+                    var result = message.Content.ReadAsStringAsync().Result;
 
-            return result;
+                    return result;
+                }
+            }
         }
         //删除
         public string DeletePaperTypes(string PaperTypesCode)

@@ -75,14 +75,18 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            var client = new System.Net.Http.HttpClient();
-            // Outside LogHelper.Logger, so exceptions go straight to the caller. The status code
-            // is ignored and error bodies are returned.
-            var message = client.PostAsync(url, httpcontent).Result;
+            using (var client = new System.Net.Http.HttpClient())
+            {
+                // Outside LogHelper.Logger, so exceptions go straight to the caller. The status code
+                // is ignored and error bodies are returned.
+                using (var message = client.PostAsync(url, httpcontent).Result)
+                {
          
-            var result = message.Content.ReadAsStringAsync().Result;
+                    var result = message.Content.ReadAsStringAsync().Result;
             
-            return result;
+                    return result;
+                }
+            }
         }
         //删除
         public string DeletePaperVersions(string PaperVersionsCode)

@@ -70,13 +70,17 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            var client = new System.Net.Http.HttpClient();
-            // Not inside LogHelper.Logger, so errors propagate unlogged. The response status is
-            // never checked.
-            var message = client.PostAsync(url, httpcontent).Result;
+            using (var client = new System.Net.Http.HttpClient())
+            {
+                // Not inside LogHelper.Logger, so errors propagate unlogged. The response status is
+                // never checked.
+                using (var message = client.PostAsync(url, httpcontent).Result)
+                {
 
-            var result = message.Content.ReadAsStringAsync().Result;
-            return result;
+                    var result = message.Content.ReadAsStringAsync().Result;
+                    return result;
+                }
+            }
         }
         //删除
         public string DeleteQuestionType(string QuestionTypeCode)

@@ -24,9 +24,9 @@ namespace MIVINEXManage.Service
             DataTable tempList = new DataTable();
             LogHelper.Logger("ResourceService", "获取资源信息", ErrorHandle.Throw, () =>
             {
-                // Parameters are concatenated unescaped. The default empty keyword still sends
-                // "keyword=" with no value.
-                Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/Resource/GetResourceList?gradeCode=" + gradeCode + "&coursecode=" + coursecode + "&keyword=" + keyword));
+                // Parameters are escaped. The default empty keyword still sends "keyword=" with no
+                // value.
+                Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/Resource/GetResourceList?gradeCode=" + Uri.EscapeDataString(gradeCode ?? "") + "&coursecode=" + Uri.EscapeDataString(coursecode ?? "") + "&keyword=" + Uri.EscapeDataString(keyword ?? "")));
                 using (var client = new System.Net.Http.HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
@@ -65,15 +65,20 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                var client = new System.Net.Http.HttpClient();
-                 // DeleteAsync does not check the status, so an error reply is returned as the
-                 // result.
-                 message = client.DeleteAsync(url).Result;
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                     // DeleteAsync does not check the status, so an error reply is returned as the
+                     // result.
+                     message = client.DeleteAsync(url).Result;
+                }
             });
             // message is assigned only inside the logged block. If control gets here without that
             // assignment, this throws NullReferenceException.
-            var result = message.Content.ReadAsStringAsync().Result;
-            return result;
+            using (message)
+            {
+                var result = message.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
     }
 }

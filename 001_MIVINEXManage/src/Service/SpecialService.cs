@@ -24,9 +24,9 @@ namespace MIVINEXManage.Service
             DataTable dt = new DataTable();
             LogHelper.Logger("SpecialService", "获取专辑信息", ErrorHandle.Throw, () =>
             {
-                // All five filters are appended unescaped. The default approveState of "" is still
-                // sent as an empty parameter.
-                Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetVideoSpecialList?gradeCode=" + gradeCode + "&courseCode=" + coursecode + "&userCode=" + userCode + "&keyCode=" + keyCode + "&approveState=" + approveState));
+                // All five filters are escaped. The default approveState of "" is still sent as an
+                // empty parameter.
+                Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetVideoSpecialList?gradeCode=" + Uri.EscapeDataString(gradeCode ?? "") + "&courseCode=" + Uri.EscapeDataString(coursecode ?? "") + "&userCode=" + Uri.EscapeDataString(userCode ?? "") + "&keyCode=" + Uri.EscapeDataString(keyCode ?? "") + "&approveState=" + Uri.EscapeDataString(approveState ?? "")));
                 using (var client = new System.Net.Http.HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
@@ -88,15 +88,20 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                var client = new System.Net.Http.HttpClient();
-                // The status is not checked, so the reply body is returned whether the save
-                // succeeded or not.
-                message = client.PostAsync(url, httpcontent).Result;
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                    // The status is not checked, so the reply body is returned whether the save
+                    // succeeded or not.
+                    message = client.PostAsync(url, httpcontent).Result;
+                }
             });
             // message is set only inside the logged block. Reaching here without the assignment
             // throws NullReferenceException.
-            var result = message.Content.ReadAsStringAsync().Result;
-            return result;
+            using (message)
+            {
+                var result = message.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
 
         /// <summary>
@@ -109,7 +114,7 @@ namespace MIVINEXManage.Service
             LogHelper.Logger("AuditSpecial", "审核专辑信息", ErrorHandle.Throw, () =>
             {
                 // status defaults to "0".
-                Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditSpecial?ids="+ids + "&status="+status));
+                Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditSpecial?ids=" + Uri.EscapeDataString(string.Join(",", ids)) + "&status=" + status));
                 string json = Newtonsoft.Json.JsonConvert.SerializeObject(ids);
                 System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(string[]));
                 MemoryStream mstream = new System.IO.MemoryStream();
@@ -119,13 +124,18 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                var client = new System.Net.Http.HttpClient();
-                 // Posted without a status check, so error text is returned as the result.
-                 message = client.PostAsync(url, httpcontent).Result;
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                     // Posted without a status check, so error text is returned as the result.
+                     message = client.PostAsync(url, httpcontent).Result;
+                }
             });
             // Throws NullReferenceException if the logged block ended before message was assigned.
-            var result = message.Content.ReadAsStringAsync().Result;
-            return result;
+            using (message)
+            {
+                var result = message.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
 
         /// <summary>
@@ -146,15 +156,20 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                var client = new System.Net.Http.HttpClient();
-                 // The status of the delete is not inspected.
-                 message = client.DeleteAsync(url).Result;
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                     // The status of the delete is not inspected.
+                     message = client.DeleteAsync(url).Result;
+                }
             });
 
             // message stays null if the logged block did not complete the request, and this line
             // would then throw.
-            var result = message.Content.ReadAsStringAsync().Result;
-            return result;
+            using (message)
+            {
+                var result = message.Content.ReadAsStringAsync().Result;
+                return result;
+            }
         }
     }
 }

@@ -66,9 +66,13 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            var client = new HttpClient();
-            var response = client.PostAsync(uri, content).Result;
-            return response.Content.ReadAsStringAsync().Result;
+            using (var client = new HttpClient())
+            {
+                using (var response = client.PostAsync(uri, content).Result)
+                {
+                    return response.Content.ReadAsStringAsync().Result;
+                }
+            }
         }
 
         /// <summary>
