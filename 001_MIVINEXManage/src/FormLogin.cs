@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Paway.Windows.Forms;
 using MIVINEXModels;
@@ -61,7 +63,8 @@ namespace MIVINEXManage
             if (qqCheckBox1.Checked)
             {
                 PubClass.UpdateOrCreateAppSetting("user", user);
-                PubClass.UpdateOrCreateAppSetting("pass", pass);
+                // 密码只以当前用户的 DPAPI 密文保存
+                PubClass.UpdateOrCreateAppSetting("pass", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pass), null, DataProtectionScope.CurrentUser)));
                 PubClass.UpdateOrCreateAppSetting("isRember", "true");
             }
             else
@@ -199,7 +202,15 @@ namespace MIVINEXManage
             if (!string.IsNullOrWhiteSpace(PubClass.ReadValueByKey("isRember")))
             {
                 qqTxtUser.Text = PubClass.ReadValueByKey("user");
-                qqTxtPass.Text = PubClass.ReadValueByKey("pass");
+                try
+                {
+                    qqTxtPass.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(PubClass.ReadValueByKey("pass")), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception)
+                {
+                    // A password saved in clear text, or by another user, is not filled in.
+                    qqTxtPass.Text = "";
+                }
             }
             else
             {
@@ -229,7 +240,7 @@ namespace MIVINEXManage
 
         private void MenuItem1_Click(object sender, EventArgs e)
         {
-            FormSetting fs = new FormSetting();
+            using (FormSetting fs = new FormSetting())
             if (fs.ShowDialog() == DialogResult.OK)
             {
                 Application.Restart();

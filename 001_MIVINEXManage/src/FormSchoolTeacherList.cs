@@ -248,9 +248,9 @@ namespace MIVINEXManage
 							}
 							UserService userService = new UserService();
 							qc_User qc_User = new qc_User();
-							// Every imported user gets the same fixed default password, hashed
-							// with PubClass.MD5 before it is stored.
-							string str = PubClass.MD5("123456");
+							// Every imported user gets the initial password of the ImportPass
+							// setting, hashed with PubClass.MD5 before it is stored.
+							string str = PubClass.MD5(PubClass.ReadValueByKey("ImportPass"));
 							qc_User.Pass = str;
 							qc_User.UserName = text;
 							qc_User.Phone = text2;

@@ -171,7 +171,8 @@ namespace MIVINEXManage
                             {
                                 UserService us = new UserService();
                                 qc_User model = new qc_User();
-                                string sPass = PubClass.MD5("123456");
+                                // 初始密码取自配置项 ImportPass
+                                string sPass = PubClass.MD5(PubClass.ReadValueByKey("ImportPass"));
                                 model.Pass = sPass;
                                 model.UserName = userName;
                                 model.Phone = mobile;
@@ -362,6 +363,8 @@ namespace MIVINEXManage
                 MessageBox.Show("请选择要撤销名师的用户!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            // The button's Enabled state follows only clicks, so the status is checked again.
+            if (Convert.ToString(dataGridView1.CurrentRow.Cells["ApproveStatus"].Value) != "3") return;
             if (MessageBox.Show("确定要撤销改名师的用户信息吗?", "提示!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 string code = dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
@@ -401,13 +404,15 @@ namespace MIVINEXManage
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
                 var filePath = saveFile.FileName;
-                var saveFileStream = saveFile.OpenFile();
-                var stream = asm.GetManifestResourceStream(name);
-                var len = stream.Length;
-                var buff = new byte[len];
-                stream.Read(buff, 0, (int)len);
-                saveFileStream.Write(buff, 0, (int)len);
-                saveFileStream.Close();
+                using (var saveFileStream = saveFile.OpenFile())
+                using (var stream = asm.GetManifestResourceStream(name))
+                {
+                    var len = stream.Length;
+                    var buff = new byte[len];
+                    stream.Read(buff, 0, (int)len);
+                    saveFileStream.Write(buff, 0, (int)len);
+                    saveFileStream.Close();
+                }
             }
         }
 

@@ -216,6 +216,8 @@ namespace MIVINEXManage
             {
                 String schoolCode = this.dataGridView1.CurrentRow.Cells["SchoolCode"].Value.ToString();
                 String schoolName = this.dataGridView1.CurrentRow.Cells["SchoolName"].Value.ToString();
+                // As for audit, the status is checked again: only an approved school is revoked.
+                if (Convert.ToString(this.dataGridView1.CurrentRow.Cells["ApproveStatus"].Value) != "3") return;
 
                 if (MessageBox.Show("你真的要撤销" + schoolName + "网校吗?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {

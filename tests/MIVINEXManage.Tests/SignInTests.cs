@@ -16,6 +16,13 @@ namespace MIVINEXManage.Tests
             }
             Assert.Equal("admin", PubClass.InstanceUser.UserCode);
             Assert.Equal(0, PubClass.InstanceUser.Role);
+            // "下次自动登录" is ticked: the password is kept enciphered, and the next window fills it in.
+            Assert.NotEqual("123456", PubClass.ReadValueByKey("pass"));
+            using (FormLogin login = new FormLogin())
+            {
+                Ui.Call(login, "FormLogin_Load", null, System.EventArgs.Empty);
+                Assert.Equal("123456", Ui.Get<Control>(login, "qqTxtPass").Text);
+            }
             Assert.NotEmpty(APP.EducationtypeItems);
             Assert.NotEmpty(APP.CourseItems);
             Assert.NotEmpty(APP.gradeCourseItems);

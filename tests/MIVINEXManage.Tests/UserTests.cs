@@ -111,7 +111,10 @@ namespace MIVINEXManage.Tests
             {
                 Ui.Pick(Grid(form), "UserCode", code);
                 Assert.Equal(new[] { "该用户还未提交审核资料，无法执行审核操作!" }, Ui.Run(() => Ui.Click(form, "qqButton3_Click")));
+                // Nor made a star teacher and revoked, although the button may still be enabled.
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "qqButton5_Click")));
             }
+            Assert.True(string.IsNullOrEmpty(new UserService().GetViewUserSingle(code).ApproveStatus));
         }
 
         [Fact]
@@ -146,10 +149,19 @@ namespace MIVINEXManage.Tests
             string name = Ui.Unique("导入");
             string xls = WriteXls(new[] { name + "1", "13900000001", "a@example.com" }, new[] { name + "2", "13900000002", "b@example.com" },
                 new[] { name + "3", "13900000003", "c@example.com" });
-            using (FormUserList form = Ui.Show(new FormUserList()))
+            // The imported users get the initial password that the ImportPass setting holds.
+            PubClass.UpdateOrCreateAppSetting("ImportPass", "init654");
+            try
             {
-                var seen = Ui.Run(() => Ui.Click(form, "qqButton1_Click"), Ui.OpenFile(xls));
-                Assert.Equal(new[] { "导入用户信息以后，将无法修改，请慎重操作！", "导入完成" }, seen);
+                using (FormUserList form = Ui.Show(new FormUserList()))
+                {
+                    var seen = Ui.Run(() => Ui.Click(form, "qqButton1_Click"), Ui.OpenFile(xls));
+                    Assert.Equal(new[] { "导入用户信息以后，将无法修改，请慎重操作！", "导入完成" }, seen);
+                }
+            }
+            finally
+            {
+                PubClass.UpdateOrCreateAppSetting("ImportPass", "123456");
             }
             using (FormUserList form = Search(name))
             {
@@ -157,7 +169,7 @@ namespace MIVINEXManage.Tests
             }
             using (FormLogin login = new FormLogin())
             {
-                Assert.Empty(Ui.SignIn(login, name + "1", "123456").Where(m => m != "只有名师才能登陆系统!"));
+                Assert.Empty(Ui.SignIn(login, name + "1", "init654").Where(m => m != "只有名师才能登陆系统!"));
             }
         }
 

@@ -108,7 +108,10 @@ namespace MIVINEXManage.Tests
             {
                 Ui.Pick(Grid(form), "SchoolCode", "W003");
                 Assert.Equal(new[] { "该网校还未提交审核资料，无法执行审核操作!" }, Ui.Run(() => Ui.Click(form, "qqButton3_Click")));
+                // Nor revoked, although the button may still be enabled from an approved row.
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "qqButton5_Click")));
             }
+            Assert.True(string.IsNullOrEmpty(new WebSchoolService().GetSingleWebSchool("W003").ApproveStatus));
         }
     }
 }
