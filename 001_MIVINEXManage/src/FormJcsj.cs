@@ -429,12 +429,12 @@ namespace MIVINEXManage
         }
 
         /// <summary>
-        /// Only the left button opens Edit. Edit works on CurrentRow, not on the double-clicked
-        /// e.RowIndex.
+        /// Only the left button on a row opens Edit; a header (row -1) does not. Edit works on
+        /// CurrentRow, not on the double-clicked e.RowIndex.
         /// </summary>
         private void dataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && e.RowIndex >= 0)
             {
                 Edit();
             }
@@ -450,8 +450,8 @@ namespace MIVINEXManage
             {
                 if (dataGridView1.Columns[e.ColumnIndex].Name.ToLower() == "edutype")
                 {
-                    // A database null shows as blank rather than as the DBNull text.
-                    if (e.Value == DBNull.Value)
+                    // A null or database null shows as blank rather than as the DBNull text.
+                    if (e.Value == null || e.Value == DBNull.Value)
                     {
                         e.Value = "";
                     }
@@ -479,13 +479,14 @@ namespace MIVINEXManage
 
         /// <summary>
         /// A click on the button column of the grade view opens course selection for that row's
-        /// grade. InitData for GradeCourse only runs when that dialog returns OK.
+        /// grade; a click on its header (row -1) does nothing. InitData for GradeCourse only runs
+        /// when that dialog returns OK.
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (treeView1.SelectedNode.Text == "年级字典")
             {
-                if (dataGridView1.Columns[e.ColumnIndex].Name.ToLower() == "selectedcourse")
+                if (e.RowIndex >= 0 && dataGridView1.Columns[e.ColumnIndex].Name.ToLower() == "selectedcourse")
                 {
                     // The grade code comes from the clicked row (e.RowIndex), not from CurrentRow
                     // as in Edit and delete.

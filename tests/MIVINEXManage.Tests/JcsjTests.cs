@@ -56,6 +56,12 @@ namespace MIVINEXManage.Tests
                     Assert.True(Grid(form).Rows.Count > 0, kind);
                 }
             }
+            // A grade with no education type shows a blank type.
+            string grade = new GradeService().SaveGrade(new qc_Grade { GradeCode = "", GradeName = Ui.Unique("年级"), SortNum = 1 }).Split('|')[0];
+            using (FormJcsj form = Open("年级字典"))
+            {
+                Assert.Equal("", Grid(form).Rows[Ui.Row(Grid(form), "GradeCode", grade)].Cells["EduType"].FormattedValue);
+            }
         }
 
         [Fact]
@@ -124,6 +130,8 @@ namespace MIVINEXManage.Tests
                     list.SetItemChecked(i, true);
                     Ui.Click(dlg, "btnOk_Click");
                 };
+                // A click on the column's header opens nothing.
+                Assert.Empty(Ui.Run(() => Ui.Call(form, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(click.ColumnIndex, -1))));
                 Ui.Run(() => Ui.Call(form, "dataGridView1_CellContentClick", grid, click), dlg => tick(dlg, false));
                 Assert.Contains(APP.gradeCourseItems, n => n.gradeCode == grade);
                 // Opened again, the subject is still ticked; leaving it ticked changes nothing.
