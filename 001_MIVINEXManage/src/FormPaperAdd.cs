@@ -173,8 +173,8 @@ namespace MIVINEXManage
         private void SaveData()
         {
             #region 验证数据合法性
-            // Checks run in this order. The first blank field shows its message and returns before
-            // anything is built or saved.
+            // Checks run in this order. The first blank or unreadable field shows its message and
+            // returns before anything is built or saved.
             if (string.IsNullOrWhiteSpace(qqTxtPaperName.Text))
             {
                 MessageBox.Show("试卷名称不能为空!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -195,6 +195,19 @@ namespace MIVINEXManage
                 MessageBox.Show("试卷类型不能为空!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            // A blank time counts as 0 and a blank total score as 100.
+            short longTime;
+            if (!short.TryParse(string.IsNullOrWhiteSpace(this.qqTxtTimeLength.Text) ? "0" : this.qqTxtTimeLength.Text, out longTime))
+            {
+                MessageBox.Show("试卷时长须为整数!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            short totalScore;
+            if (!short.TryParse(string.IsNullOrWhiteSpace(this.qqTxtTotalScore.Text) ? "100" : this.qqTxtTotalScore.Text, out totalScore))
+            {
+                MessageBox.Show("试卷总分须为整数!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             #endregion
             #region 构造数据实例
             if (_objPaper == null)
@@ -213,18 +226,16 @@ namespace MIVINEXManage
 
             _objPaper.CourseCode = this.qqTxtCourse.Tag.ToString();
             _objPaper.GradeCode = this.qqTxtGradeCode.Tag.ToString();
-            // A blank box counts as 0. Convert.ToInt16 throws on non-numeric text and on values
-            // above 32767.
-            _objPaper.LongTime =Convert.ToInt16(string.IsNullOrWhiteSpace(this.qqTxtTimeLength.Text) ? "0" : this.qqTxtTimeLength.Text);
+            _objPaper.LongTime = longTime;
 
-           _objPaper.TotalScore = 100;
+           _objPaper.TotalScore = totalScore;
 
             _objPaper.IsFree = this.qqChbisFree.Checked ? 1 : 0;
             _objPaper.StandPrice = Convert.ToDecimal(string.IsNullOrWhiteSpace(this.qqTxtStandPrice.Text) ? "0" : this.qqTxtStandPrice.Text);
             _objPaper.ActivePrice = Convert.ToDecimal(string.IsNullOrWhiteSpace(this.qqTxtActivePrice.Text) ? "0" : this.qqTxtActivePrice.Text);
             _objPaper.Author = this.qqTxtAuthor.Text;
             _objPaper.UpdateDate = DateTime.Now;
-            _objPaper.UpdatePerson = PubClass.InstanceUser.UserName;
+            _objPaper.UpdatePerson = PubClass.InstanceUser.UserCode;
             _objPaper.PaperSource = this.qqTxtSource.Text;
             #endregion
             PaperService service = new PaperService();

@@ -277,13 +277,16 @@ namespace MIVINEXManage
         private void cmdQuestionAdd_Click(object sender, EventArgs e)
         {
             string MenuName = (sender as ToolStripMenuItem).Tag.ToString();
-            OpenQuestionDlg(MenuName, "");
+            // The menu's root gives the paper, not a question type.
+            _paperCode = MenuName;
+            _paperName = treeView2.Nodes.Cast<TreeNode>().First(n => n.Tag.ToString() == MenuName).Text;
+            OpenQuestionDlg("", "");
         }
         private void OpenQuestionDlg(string _questionTypeCode, string _questionCode)
         {
             // _paperCode and _paperName hold whatever was last set by a question tree selection,
-            // the paper row menu or a paper delete. Before any of those they are null and fall
-            // back to "" and "自由试题". An empty _paperName is not replaced.
+            // a question tree root's menu or the paper row menu. Before any of those they are null
+            // and fall back to "" and "自由试题". An empty _paperName is not replaced.
             if (_paperCode == null) _paperCode = "";
             if (_paperName == null) _paperName = "自由试题";
             FormQuestionAdd fqa = new FormQuestionAdd(_questionTypeCode,_paperCode, _paperName,_questionCode);
@@ -300,7 +303,9 @@ namespace MIVINEXManage
         #region 试卷表格右键处理
         private void dataGridView1_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if ((dataGridView1.CurrentRow == null) ) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            // The row under the pointer becomes the current one, so the menu acts on it.
+            dataGridView1.CurrentCell = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
             DataGridViewRow dgvr = dataGridView1.CurrentRow;
             if (dgvr.Cells["PaperCode"].Value == null) return;
             // This local shadows the _paperCode field, so right-clicking a paper row leaves the
@@ -336,6 +341,7 @@ namespace MIVINEXManage
             switch ( (sender as ToolStripMenuItem).Text)
             {
                 case "查看试题":
+                    _paperName = dataGridView1.CurrentRow.Cells["PaperName"].Value.ToString();
                     GetQuestionList(_paperCode, "");
                     // When this changes the tab index, it raises tabControl1_SelectedIndexChanged,
                     // which rebuilds treeView2 from dataGridView1.CurrentRow. The question list
@@ -417,8 +423,11 @@ namespace MIVINEXManage
                 case (0):
                     _year = tn.Tag.ToString();
                     _courseCode = "";
+                    selectcourseText = "";
                     _gradeCode = "";
+                    selectgradeText = "";
                     _paperTypeCode = "";
+                    selectpaperTypeText = "";
                     break;
                 case (1):
                     _courseCode = tn.Tag.ToString();
@@ -558,12 +567,10 @@ namespace MIVINEXManage
                     }
                     if (MessageBox.Show("确定要删除所选择的试卷信息吗?", "提示!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        // This also overwrites the _paperCode field, so a later OpenQuestionDlg
-                        // call uses the deleted paper's code until the question tree is
-                        // reselected.
-                        _paperCode = dataGridView1.CurrentRow.Cells["PaperCode"].Value.ToString();
+                        // A local, so the paper that OpenQuestionDlg uses stays as it was.
+                        string delPaperCode = dataGridView1.CurrentRow.Cells["PaperCode"].Value.ToString();
                         PaperService ps = new PaperService();
-                        msg = ps.DeletePaper(_paperCode);
+                        msg = ps.DeletePaper(delPaperCode);
                         // Success is detected only by the substring "删除成功" in the service reply.
                         // The row is then removed from the grid instead of reloading the list. The
                         // reply is shown whether or not it succeeded.

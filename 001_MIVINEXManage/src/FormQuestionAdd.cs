@@ -212,7 +212,7 @@ namespace MIVINEXManage
             else
             {
                 _objQuestion.UpdateDate = System.DateTime.Now;
-                _objQuestion.UpdatePerson = PubClass.InstanceUser.UserName;
+                _objQuestion.UpdatePerson = PubClass.InstanceUser.UserCode;
 
                 _objQuestion.ApproveDate = System.DateTime.Now.ToString();
                 _objQuestion.ApprovePerson = PubClass.InstanceUser.UserName;
@@ -273,7 +273,7 @@ namespace MIVINEXManage
 
         private void btnChoose_Grade_Click(object sender, EventArgs e)
         {
-            FormDlg form = new FormDlg(APP.SJLX.EducationType, false, null);
+            using (FormDlg form = new FormDlg(APP.SJLX.EducationType, false, null))
             if (form.ShowDialog() == DialogResult.OK)
             {
                 this.qqTxtEduType.Text = form.Cname;
@@ -295,7 +295,7 @@ namespace MIVINEXManage
                 MessageBox.Show("请选择教育类型");
                 return;
             }
-            FormDlg form = new FormDlg(APP.SJLX.GradeCourse, false, typeName);
+            using (FormDlg form = new FormDlg(APP.SJLX.GradeCourse, false, typeName))
             if (form.ShowDialog() == DialogResult.OK)
             {
 
@@ -328,7 +328,7 @@ namespace MIVINEXManage
 
         private void btnchoose_KnowLedge_Click(object sender, EventArgs e)
         {
-            FormDlg form = new FormDlg(APP.SJLX.KNOWLEDGE, true, null);
+            using (FormDlg form = new FormDlg(APP.SJLX.KNOWLEDGE, true, null))
             if (form.ShowDialog() == DialogResult.OK)
             {
                 
@@ -337,7 +337,7 @@ namespace MIVINEXManage
 
         private void btnChoose_QuestionType_Click(object sender, EventArgs e)
         {
-            FormDlg form = new FormDlg(APP.SJLX.QUESTIONTYPE, false, null);
+            using (FormDlg form = new FormDlg(APP.SJLX.QUESTIONTYPE, false, null))
             if (form.ShowDialog() == DialogResult.OK)
             {
                 this.qqTxtQuestionType.Text = form.Cname;
@@ -363,19 +363,21 @@ namespace MIVINEXManage
         private void webBrowser1_NewWindow(object sender, CancelEventArgs e)
         {
             // The popup is cancelled. The first href="..." in the focused element's HTML is taken,
-            // e.g. <a href="x.html"> gives "x.html". With no href, nothing opens.
+            // e.g. <a href="x.html"> gives "x.html", and opens in the editor that raised it. With
+            // no href, nothing opens.
             e.Cancel = true;
             string sHtml = (sender as WebBrowser).Document.ActiveElement.OuterHtml;
             if (sHtml.IndexOf("href") > -1)
             {
                 string sUrl = System.Text.RegularExpressions.Regex.Match(sHtml, "href=\"[\\d\\D]+?\"").Value.Replace("href=\"", "").Replace("\"", "");
-                webBrowser1.Navigate(sUrl);
+                (sender as WebBrowser).Navigate(sUrl);
             }
         }
 
         private void qqBtnSaveAdd_Click(object sender, EventArgs e)
         {
-            SaveData();
+            // A failed save has shown its message; the input stays.
+            if (!SaveData()) return;
             MessageBox.Show("保存成功!");
             ClearText();
         }

@@ -108,11 +108,13 @@ namespace MIVINEXManage.Tests
                 Ui.Run(() => Ui.Click(form, "btnPaperEdit_Click"), dlg =>
                 {
                     Ui.Get<Control>(dlg, "qqTxtPaperName").Text = name;
+                    Ui.Get<Control>(dlg, "qqTxtTotalScore").Text = "120";
                     Ui.Click(dlg, "qqBtnOk_Click");
                 });
             }
             qc_Papers saved = new PaperService().GetSinglePaper(code);
             Assert.Equal(name, saved.PaperName);
+            Assert.Equal(120, saved.TotalScore);
             Assert.Equal("T001", saved.CreatePerson);
             Assert.Equal(new System.DateTime(2016, 3, 1), saved.CreateDate);
         }
@@ -126,6 +128,12 @@ namespace MIVINEXManage.Tests
                 Ui.Pick(Papers(form), "PaperCode", code);
                 Assert.Equal(new[] { "确定要删除所选择的试卷信息吗?", "删除成功" }, Ui.Run(() => Ui.Click(form, "btnPaperDel_Click")));
                 Assert.Equal(-1, Ui.Row(Papers(form), "PaperCode", code));
+                // A question added next is not tied to the deleted paper.
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "btnQuestionAdd_Click"), dlg =>
+                {
+                    Assert.Equal("", ((FormQuestionAdd)dlg).PaperCode);
+                    dlg.DialogResult = DialogResult.Cancel;
+                }));
             }
         }
 
@@ -138,8 +146,11 @@ namespace MIVINEXManage.Tests
             using (var form = Ui.Show(new FormPaperAndQuestionList()))
             {
                 Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 0;
-                Ui.Pick(Papers(form), "PaperCode", paper);
-                Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                // Another row is current; the paper's row is right-clicked and 查看试题 chosen.
+                Ui.Pick(Papers(form), "PaperCode", "P0001");
+                var rightClick = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+                Ui.Call(form, "dataGridView1_CellMouseDown", Papers(form), new DataGridViewCellMouseEventArgs(0, Ui.Row(Papers(form), "PaperCode", paper), 0, 0, rightClick));
+                Ui.MenuClick("查看试题");
                 Application.DoEvents();
                 TreeView tree = Ui.Get<TreeView>(form, "treeView2");
                 Ui.Select(tree, tree.Nodes[0].Text, "填空题");
@@ -148,6 +159,15 @@ namespace MIVINEXManage.Tests
                 Ui.Select(tree, "自由试题");
                 Assert.True(Ui.Row(Questions(form), "QuestionCode", free) >= 0);
                 Assert.Equal(-1, Ui.Row(Questions(form), "QuestionCode", inPaper));
+                // 添加试题 from the paper root's menu opens the dialog for that paper.
+                Ui.Select(tree, tree.Nodes[0].Text);
+                Ui.Call(form, "treeView2_MouseDown", tree, rightClick);
+                Assert.Empty(Ui.Run(() => Ui.MenuClick("添加试题"), dlg =>
+                {
+                    FormQuestionAdd add = (FormQuestionAdd)dlg;
+                    Assert.Equal(new[] { "", paper, tree.Nodes[0].Text }, new[] { add.QuestionTypeCode, add.PaperCode, add.PaperName });
+                    dlg.DialogResult = DialogResult.Cancel;
+                }));
             }
         }
 
@@ -216,9 +236,13 @@ namespace MIVINEXManage.Tests
                 Ui.Click(dlg, "qqBtnOk_Click");
                 Ui.Click(dlg, "btnChooseCourse_Click");
                 Ui.Click(dlg, "qqBtnOk_Click");
+                Ui.Click(dlg, "btnChoosePaperType_Click");
+                Ui.Get<Control>(dlg, "qqTxtTimeLength").Text = "九十";
+                Ui.Click(dlg, "qqBtnOk_Click");
+                Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
                 dlg.DialogResult = DialogResult.Cancel;
-            }, Ui.Choose("小学"), Ui.Choose("一年级-语文"));
-            Assert.Equal(new[] { "试卷名称不能为空!", "课程不能为空!", "试卷类型不能为空!" }, seen);
+            }, Ui.Choose("小学"), Ui.Choose("一年级-语文"), Ui.Choose("单元测试"));
+            Assert.Equal(new[] { "试卷名称不能为空!", "课程不能为空!", "试卷类型不能为空!", "试卷时长须为整数!" }, seen);
         }
 
         [Fact]

@@ -167,6 +167,15 @@ namespace MIVINEXManage.Tests
             editor.Controls[0].Text = html;
         }
 
+        /// <summary>Clicks the item of the open context menu, as a user does (Mono lists its tool strips).</summary>
+        public static void MenuClick(string text)
+        {
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", Any).GetValue(null);
+            ContextMenuStrip menu = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);
+            menu.Hide();
+            menu.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+        }
+
         /// <summary>Selects the tree node reached by the given texts, as a click does.</summary>
         public static void Select(TreeView tree, params string[] path)
         {
@@ -197,6 +206,20 @@ namespace MIVINEXManage.Tests
             int index = Row(grid, column, value);
             Assert.True(index >= 0, value + " is not in the grid");
             grid.CurrentCell = grid.Rows[index].Cells[column];
+        }
+
+        /// <summary>
+        /// Runs act while APP.BaseUrl points at a port where no server listens (Mono reads the
+        /// settings file once, so its loaded copy is changed).
+        /// </summary>
+        public static void WithoutServer(Action act)
+        {
+            string old = APP.BaseUrl;
+            object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", Any).GetValue(null);
+            var settings = ((System.Configuration.Configuration)system.GetType().GetField("cfg", Any).GetValue(system)).AppSettings.Settings;
+            settings["BaseUrl"].Value = "http://127.0.0.1:9/";
+            try { act(); }
+            finally { settings["BaseUrl"].Value = old; }
         }
 
         /// <summary>A name no earlier run has used.</summary>
