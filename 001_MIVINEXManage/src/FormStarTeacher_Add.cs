@@ -100,7 +100,13 @@ namespace MIVINEXManage
                     // thread that started the download, here the UI thread.
                     wb.DownloadStringCompleted += (senderobj, es) =>
                     {
-                        if (es.Result != null)
+                        if (es.Error != null)
+                        {
+                            // Nothing was loaded, so there is nothing to edit.
+                            MessageBox.Show(es.Error.Message, "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.DialogResult = DialogResult.Cancel;
+                        }
+                        else if (es.Result != null)
                         {
                             JsonSerializerSettings jss = new JsonSerializerSettings();
                             jss.MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Ignore;
@@ -118,6 +124,9 @@ namespace MIVINEXManage
                             this.qqChbIsautit.Checked = model.ApproveStatus == 1;
                             this.qqTxtVideoPath.Text = model.ImageUrl;
                             this.qqTextPosition.Text = model.position;
+                            // The page may have loaded first, before the description was known.
+                            if (isOnce)
+                                this.webBrowser1.Document.InvokeScript("setHtml", new object[] { model.Description ?? "" });
                         }
                     };
                     //开始下载
@@ -269,12 +278,15 @@ namespace MIVINEXManage
 
 
             //使用HttpClient操作
-            HttpClient _httpClient = new HttpClient();
-            _httpClient.DefaultRequestHeaders.Accept.Clear();
-            _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            // .Result blocks the UI thread until the server replies.
-            HttpResponseMessage response = _httpClient.PostAsync(requestUri, content).Result;
-            string res = response.Content.ReadAsStringAsync().Result;
+            string res;
+            using (HttpClient _httpClient = new HttpClient())
+            {
+                _httpClient.DefaultRequestHeaders.Accept.Clear();
+                _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                // .Result blocks the UI thread until the server replies.
+                using (HttpResponseMessage response = _httpClient.PostAsync(requestUri, content).Result)
+                    res = response.Content.ReadAsStringAsync().Result;
+            }
 
 
 

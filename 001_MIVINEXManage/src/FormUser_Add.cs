@@ -91,7 +91,13 @@ namespace MIVINEXManage
                     client.Encoding = System.Text.Encoding.UTF8;
                     client.DownloadStringCompleted += new DownloadStringCompletedEventHandler((object senderobj, DownloadStringCompletedEventArgs es) =>
                     {
-                        if (es.Result != null)
+                        if (es.Error != null)
+                        {
+                            // Nothing was loaded, so there is nothing to edit.
+                            MessageBox.Show(es.Error.Message, "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            DialogResult = DialogResult.Cancel;
+                        }
+                        else if (es.Result != null)
                         {
                             JsonSerializerSettings setting = new JsonSerializerSettings();
                             setting.MissingMemberHandling = MissingMemberHandling.Ignore;
@@ -164,8 +170,8 @@ namespace MIVINEXManage
             }
             bool isok = true;
 
-            //点击添加按钮
-            if (_objTeacher == null)
+            //点击添加按钮 (also again after a save that the server refused)
+            if (_objTeacher == null || string.IsNullOrWhiteSpace(_teacherId))
             {
                 _objTeacher = new schoolTeacher();
                 _objTeacher.userModel = new qc_User();
@@ -194,6 +200,11 @@ namespace MIVINEXManage
             }
             else//点击编辑按钮
             {
+                if (view_schoolTeacher == null)
+                {
+                    MessageBox.Show("老师信息尚未加载，请稍候再保存!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 _objTeacher.userModel.UserCode = view_schoolTeacher.UserCode;
                 _objTeacher.userModel.UserName = view_schoolTeacher.UserName;
                 _objTeacher.userModel.HeadPic = view_schoolTeacher.HeadPic;
@@ -240,11 +251,14 @@ namespace MIVINEXManage
             ms.Position = 0;
             HttpContent content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            HttpClient httpclient = new HttpClient();
-            httpclient.DefaultRequestHeaders.Accept.Clear();
-            httpclient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            var response = httpclient.PostAsync(url, content).Result;
-            var newtcoursecode = response.Content.ReadAsStringAsync().Result;
+            string newtcoursecode;
+            using (HttpClient httpclient = new HttpClient())
+            {
+                httpclient.DefaultRequestHeaders.Accept.Clear();
+                httpclient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                using (var response = httpclient.PostAsync(url, content).Result)
+                    newtcoursecode = response.Content.ReadAsStringAsync().Result;
+            }
             if (!string.IsNullOrWhiteSpace(newtcoursecode))
             {
                 string[] result = newtcoursecode.Split('|');

@@ -250,7 +250,7 @@ namespace MIVINEXManage
                             InitVideoGrid("", _videoGrade, _videoCourse,"",PubClass.InstanceUser.UserCode);
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     finally { }
                     break;
             }

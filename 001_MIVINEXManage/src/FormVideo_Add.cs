@@ -103,7 +103,13 @@ namespace MIVINEXManage
                     // later. It is raised on the UI thread, where the controls can be set.
                     client.DownloadStringCompleted += (senderobj, es) =>
                     {
-                        if (es.Result != null)
+                        if (es.Error != null)
+                        {
+                            // Nothing was loaded, so there is nothing to edit.
+                            MessageBox.Show(es.Error.Message, "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.DialogResult = DialogResult.Cancel;
+                        }
+                        else if (es.Result != null)
                         {
                             JsonSerializerSettings jsonSetting = new JsonSerializerSettings();
                             jsonSetting.MissingMemberHandling = MissingMemberHandling.Ignore;
@@ -283,12 +289,15 @@ namespace MIVINEXManage
             reqStream.Position = 0;
             HttpContent content = new StreamContent(reqStream);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            HttpClient http = new HttpClient();
-            http.DefaultRequestHeaders.Accept.Clear();
-            http.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            // Waiting on .Result blocks the calling thread until the server replies.
-            HttpResponseMessage response = http.PostAsync(url, content).Result;
-            var result = response.Content.ReadAsStringAsync().Result;
+            string result;
+            using (HttpClient http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Accept.Clear();
+                http.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                // Waiting on .Result blocks the calling thread until the server replies.
+                using (HttpResponseMessage response = http.PostAsync(url, content).Result)
+                    result = response.Content.ReadAsStringAsync().Result;
+            }
             if (!string.IsNullOrWhiteSpace(result))
             {
                 // A successful reply has the form "code|name", for example "12|Lesson one", which
@@ -331,11 +340,14 @@ namespace MIVINEXManage
             reqStream.Position = 0;
             HttpContent content = new StreamContent(reqStream);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            HttpClient http = new HttpClient();
-            http.DefaultRequestHeaders.Accept.Clear();
-            http.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            HttpResponseMessage response = http.PostAsync(url, content).Result;
-            var result = response.Content.ReadAsStringAsync().Result;
+            string result;
+            using (HttpClient http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Accept.Clear();
+                http.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                using (HttpResponseMessage response = http.PostAsync(url, content).Result)
+                    result = response.Content.ReadAsStringAsync().Result;
+            }
             if (!string.IsNullOrWhiteSpace(result))
             {
                 String[] results = result.Split('|');
@@ -368,53 +380,67 @@ namespace MIVINEXManage
                 string result = string.Empty;
                 //到资源服务器上传文件
                 string url = String.Format("{0}{1}", APP.BaseUrl, "api/client/home/postfile");
-                // Only a path that exists on this machine is uploaded. Any other text in the box
-                // is saved to the record unchanged.
-                if (File.Exists(this.qqTxtVideoPath.Text))
+                // The uploads read and set the form's controls, so they run on the UI thread, which
+                // Upload_Request keeps pumping while it sends.
+                this.Invoke((MethodInvoker)delegate
                 {
-                    NameValueCollection headers = new NameValueCollection();
-                    headers.Add("sType", "video");
-                    result = RequestHelper.Upload_Request(url, this.qqTxtVideoPath.Text, this.qqTxtVideoPath.Tag.ToString(), headers, this.progressBar1, null, 86);
-
-                    MIVINEXModels.JsonResult videoResult = JsonConvert.DeserializeObject<MIVINEXModels.JsonResult>(result);
-                    if (videoResult.success)
-                    {
-                        // The local path is replaced by the server's file path, so saveVideo
-                        // stores the uploaded location.
-                        this.qqTxtVideoPath.Text = videoResult.filepath;
-                    }
-                    else
-                    {
-                        msg = "视频信息上传失败!";
-                    }
-                    this.progressBar1.Visible = false;
-                }
-                // The cover is uploaded only if the video upload did not fail.
-                if (string.IsNullOrEmpty(msg))
-                {
-                    if (File.Exists(this.qqTxtVideoConv.Text))
+                    // Only a path that exists on this machine is uploaded. Any other text in the
+                    // box is saved to the record unchanged.
+                    if (File.Exists(this.qqTxtVideoPath.Text))
                     {
                         NameValueCollection headers = new NameValueCollection();
-                        headers.Add("sType", "pic");
-                        result = RequestHelper.Upload_Request(url, this.qqTxtVideoConv.Text, this.qqTxtVideoConv.Tag.ToString(), headers, this.progressBar1, null, 84);
-                        MIVINEXModels.JsonResult picResult = JsonConvert.DeserializeObject<MIVINEXModels.JsonResult>(result);
-                        if (picResult.success)
+                        headers.Add("sType", "video");
+                        result = RequestHelper.Upload_Request(url, this.qqTxtVideoPath.Text, this.qqTxtVideoPath.Tag.ToString(), headers, this.progressBar1, null, 86);
+
+                        MIVINEXModels.JsonResult videoResult = JsonConvert.DeserializeObject<MIVINEXModels.JsonResult>(result);
+                        if (videoResult != null && videoResult.success)
                         {
-                            this.qqTxtVideoConv.Text = picResult.filepath;
+                            // The local path is replaced by the server's file path, so saveVideo
+                            // stores the uploaded location.
+                            this.qqTxtVideoPath.Text = videoResult.filepath;
                         }
                         else
                         {
-                            msg = "图片信息上传失败!";
+                            msg = "视频信息上传失败!";
                         }
                         this.progressBar1.Visible = false;
                     }
+                    // The cover is uploaded only if the video upload did not fail.
+                    if (string.IsNullOrEmpty(msg))
+                    {
+                        if (File.Exists(this.qqTxtVideoConv.Text))
+                        {
+                            NameValueCollection headers = new NameValueCollection();
+                            headers.Add("sType", "pic");
+                            result = RequestHelper.Upload_Request(url, this.qqTxtVideoConv.Text, this.qqTxtVideoConv.Tag.ToString(), headers, this.progressBar1, null, 84);
+                            MIVINEXModels.JsonResult picResult = JsonConvert.DeserializeObject<MIVINEXModels.JsonResult>(result);
+                            if (picResult != null && picResult.success)
+                            {
+                                this.qqTxtVideoConv.Text = picResult.filepath;
+                            }
+                            else
+                            {
+                                msg = "图片信息上传失败!";
+                            }
+                            this.progressBar1.Visible = false;
+                        }
 
-                }
+                    }
+                });
+                subE.Cancel = ((BackgroundWorker)subSender).CancellationPending;
                 subE.Result = msg;
             };
 
             bw.RunWorkerCompleted += (subSender, subE) =>
                 {
+                    this.isBusying = false;
+                    // A cancelled save stores nothing; an upload that failed with an error shows it.
+                    if (subE.Cancelled) return;
+                    if (subE.Error != null)
+                    {
+                        MessageBox.Show(subE.Error.Message, "保存失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     // An empty message means every needed upload succeeded. RunWorkerCompleted is
                     // raised on the UI thread, so saveVideo can read the controls and the editor
                     // there.
@@ -431,7 +457,6 @@ namespace MIVINEXManage
             bw.RunWorkerAsync();
 
 
-            this.isBusying = false;
         }
 
         private void qqChbIsFree_CheckedChanged(object sender, EventArgs e)

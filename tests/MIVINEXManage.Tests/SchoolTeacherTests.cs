@@ -99,6 +99,13 @@ namespace MIVINEXManage.Tests
         }
 
         [Fact]
+        public void TeacherThatCannotBeLoadedIsNotEdited()
+        {
+            // The dialog, left open, tells of the failure and closes itself.
+            Ui.WithoutServer(() => Assert.Single(Ui.Run(() => Assert.Equal(DialogResult.Cancel, new FormUser_Add("T003").ShowDialog()), dlg => { })));
+        }
+
+        [Fact]
         public void TeacherFormRequiresItsFields()
         {
             using (var form = Open())

@@ -186,7 +186,41 @@ namespace MIVINEXManage.Tests
                 Assert.StartsWith("/upload/", Videos(form).Rows[row].Cells["VideoCoverPic"].Value.ToString());
             }
         }
-    
+
+        [Fact]
+        public void CancelledSaveStoresNothing()
+        {
+            string clip = MakeClip(Ui.Unique("clip") + ".mp4");
+            string name = Ui.Unique("取消视频");
+            string album = NewAlbum(Ui.Unique("专辑"));
+            using (FormVideoList form = Open())
+            {
+                OpenAlbum(form, album);
+                var seen = Ui.Run(() => Ui.Click(form, "qqBtnAddSpec_Click"), dlg =>
+                {
+                    Ui.Click(dlg, "btnChoose_Video_Click");
+                    Ui.Get<Control>(dlg, "qqTxtVideoName").Text = name;
+                    Ui.Click(dlg, "qqBtnSave_Click");
+                    // 取消 while the upload is under way.
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (!Ui.Get<bool>(dlg, "isBusying") && DateTime.Now < end) System.Threading.Thread.Sleep(10);
+                    Ui.Click(dlg, "qqBtnCancel_Click");
+                    Ui.WaitFor(() => !Ui.Get<BackgroundWorker>(dlg, "bw").IsBusy);
+                    Application.DoEvents();
+                    Ui.Click(dlg, "qqBtnCancel_Click");
+                }, Ui.OpenFile(clip));
+                Assert.Equal(new[] { "资源创建已经取消" }, seen);
+            }
+            Assert.Equal(0, new VideoService().GetVideoList("", "", "", album, PubClass.InstanceUser.UserCode).Rows.Count);
+        }
+
+        [Fact]
+        public void VideoThatCannotBeLoadedIsNotEdited()
+        {
+            // The dialog, left open, tells of the failure and closes itself.
+            Ui.WithoutServer(() => Assert.Single(Ui.Run(() => Assert.Equal(DialogResult.Cancel, new FormVideo_Add("VD0001").ShowDialog()), dlg => { })));
+        }
+
         private static string NewVideo(string album, string approveStatus)
         {
             qc_Video video = new qc_Video
