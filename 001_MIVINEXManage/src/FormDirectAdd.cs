@@ -114,6 +114,14 @@ namespace MIVINEXManage
 
         private void qqBtnOk_Click(object sender, EventArgs e)
         {
+            // Empty price text saves 0; other text must be a number.
+            decimal sellPrice, discountPrice;
+            if (!decimal.TryParse(string.IsNullOrWhiteSpace(qqtxtSellPriec.Text) ? "0" : qqtxtSellPriec.Text, out sellPrice)
+                || !decimal.TryParse(string.IsNullOrWhiteSpace(qqTxtDiscontPrice.Text) ? "0" : qqTxtDiscontPrice.Text, out discountPrice))
+            {
+                MessageBox.Show("价格须为数字!", "提示!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             String responseValue = String.Empty;
             String upUri = String.Format("{0}{1}", APP.BaseUrl, "api/client/home/postfile");
             // Text with a colon, such as a drive path like C:\a.png, or an existing local file (a
@@ -142,7 +150,7 @@ namespace MIVINEXManage
             }
 
             // Creation and approval stamps are set only for a new record, so an edit keeps the
-            // original ones.
+            // original ones; the update stamps are set on every save.
             if (_objDirect == null)
             {
                 _objDirect = new qc_Direct();
@@ -150,19 +158,18 @@ namespace MIVINEXManage
                 _objDirect.CreatePerson = PubClass.InstanceUser.UserCode;
                 _objDirect.TeacherId = PubClass.InstanceUser.UserCode;
                 _objDirect.TeacherName = PubClass.InstanceUser.UserName;
-                _objDirect.UpdateDate = DateTime.Now;
-                _objDirect.UpdatePerson = PubClass.InstanceUser.UserCode;
                 _objDirect.ApproveDate = DateTime.Now;
             }
+            _objDirect.UpdateDate = DateTime.Now;
+            _objDirect.UpdatePerson = PubClass.InstanceUser.UserCode;
             _objDirect.DirectTaskCode = this.qqTxtTaskCode.Tag.ToString();
             _objDirect.Title = this.qqTxtDirectName.Text;
             _objDirect.BeginDate = this.dtpBegin.Value;
             _objDirect.EndDate = this.dtpEnd.Value;
             _objDirect.CoverPic = qqTxtCov.Text;
             _objDirect.IsFree = qqCbxIsFree.Checked ? 1 : 0;
-            // Empty text saves 0. Non-numeric text makes Convert.ToDecimal throw.
-            _objDirect.sellPrice = string.IsNullOrWhiteSpace(qqtxtSellPriec.Text) ? 0 : Convert.ToDecimal(qqtxtSellPriec.Text);
-            _objDirect.discountPrice = string.IsNullOrWhiteSpace(qqTxtDiscontPrice.Text) ? 0 : Convert.ToDecimal(qqTxtDiscontPrice.Text);
+            _objDirect.sellPrice = sellPrice;
+            _objDirect.discountPrice = discountPrice;
             _objDirect.LiveAddress = this.qqTxtAddress.Text;
             _objDirect.VideoPath = this.qqTxtVideo.Text;
             // Without a loaded document, the introduction is saved as empty.

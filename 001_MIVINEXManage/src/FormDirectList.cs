@@ -79,20 +79,20 @@ namespace MIVINEXManage
                 case "添加课题": 
                     // Null code and name open the dialog for a new topic. Passing a code opens it
                     // for editing.
-                    FormDirectTaskAdd formDriectTaskAdd = new FormDirectTaskAdd(null,null);
+                    using (FormDirectTaskAdd formDriectTaskAdd = new FormDirectTaskAdd(null,null))
                     if (formDriectTaskAdd.ShowDialog() == DialogResult.OK)
                     {
                         refrush();
                     }
                     break;
                 case "添加频道":
-                    // _taskCode is only set by double-clicking, editing or deleting a topic. Until
-                    // then a channel cannot be added.
+                    // _taskCode is only set by double-clicking or editing a topic, and a deleted
+                    // topic clears it. Until then a channel cannot be added.
                     if (!string.IsNullOrEmpty(_taskCode))
                     {
                         // An empty third argument means a new channel under the given topic. An
                         // edit passes only the channel code.
-                        FormDirectAdd formDirectAdd = new FormDirectAdd(_taskCode,_taskName,"");
+                        using (FormDirectAdd formDirectAdd = new FormDirectAdd(_taskCode,_taskName,""))
                         if (formDirectAdd.ShowDialog() == DialogResult.OK)
                         {
                             refrush();
@@ -201,11 +201,13 @@ namespace MIVINEXManage
                     if (dataGridView1.CurrentRow == null) return;
                     _taskCode = dataGridView1.CurrentRow.Cells["DirectTaskCode"].Value.ToString();
                     _taskName = dataGridView1.CurrentRow.Cells["DirectTaskName"].Value.ToString();
-                    FormDirectTaskAdd formDriectTaskAdd = new FormDirectTaskAdd(_taskCode,_taskName);
-                    formDriectTaskAdd.Text = "编辑课题";
-                    if (formDriectTaskAdd.ShowDialog() == DialogResult.OK)
+                    using (FormDirectTaskAdd formDriectTaskAdd = new FormDirectTaskAdd(_taskCode,_taskName))
                     {
-                        refrush();
+                        formDriectTaskAdd.Text = "编辑课题";
+                        if (formDriectTaskAdd.ShowDialog() == DialogResult.OK)
+                        {
+                            refrush();
+                        }
                     }
                     break;
                 case "编辑频道":
@@ -213,11 +215,13 @@ namespace MIVINEXManage
                     DataGridViewRow row = dataGridView2.CurrentRow;
                     if (row.Cells["DirectCode"].Value == null) return;
                     string code = row.Cells["DirectCode"].Value.ToString();
-                    FormDirectAdd formDirect = new FormDirectAdd("","", code);
-                    formDirect.Text = "编辑频道";
-                    if (formDirect.ShowDialog() == DialogResult.OK)
+                    using (FormDirectAdd formDirect = new FormDirectAdd("","", code))
                     {
-                        refrush();
+                        formDirect.Text = "编辑频道";
+                        if (formDirect.ShowDialog() == DialogResult.OK)
+                        {
+                            refrush();
+                        }
                     }
                     break;
             }
@@ -299,11 +303,13 @@ namespace MIVINEXManage
                 DataGridViewRow row = dataGridView2.CurrentRow;
                 if (row.Cells["DirectCode"].Value == null) return;
                 string code = row.Cells["DirectCode"].Value.ToString();
-                FormDirectAdd formDirect = new FormDirectAdd("","",code);
-                formDirect.Text = "编辑频道";
-                if (formDirect.ShowDialog() == DialogResult.OK)
+                using (FormDirectAdd formDirect = new FormDirectAdd("","",code))
                 {
-                    refrush();
+                    formDirect.Text = "编辑频道";
+                    if (formDirect.ShowDialog() == DialogResult.OK)
+                    {
+                        refrush();
+                    }
                 }
             }
         }
@@ -323,6 +329,7 @@ namespace MIVINEXManage
                     if (msg.Contains("删除成功"))
                     { 
                         dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
+                        _taskCode = "";
                     }
                     MessageBox.Show(msg);
                     break;

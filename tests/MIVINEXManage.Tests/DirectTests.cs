@@ -121,13 +121,19 @@ namespace MIVINEXManage.Tests
 
                 string renamed = Ui.Unique("改名频道");
                 Ui.Pick(Channels(form), "DirectCode", code);
-                Ui.Run(() => Ui.Click(form, "qqBtnEdit_Click"), dlg =>
+                seen = Ui.Run(() => Ui.Click(form, "qqBtnEdit_Click"), dlg =>
                 {
                     Ui.WaitFor(() => Ui.Get<Control>(dlg, "qqTxtDirectName").Text == title);
                     Ui.Get<Control>(dlg, "qqTxtDirectName").Text = renamed;
+                    Ui.Get<Control>(dlg, "qqtxtSellPriec").Text = "十元";
+                    Ui.Click(dlg, "qqBtnOk_Click");
+                    Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                    Ui.Get<Control>(dlg, "qqtxtSellPriec").Text = "10";
                     Ui.Click(dlg, "qqBtnOk_Click");
                 });
+                Assert.Equal(new[] { "价格须为数字!" }, seen);
                 Assert.Equal(renamed, new DirectService().GetSingleDirect(code).Direct.Title);
+                Assert.Equal(10m, new DirectService().GetSingleDirect(code).Direct.sellPrice);
 
                 OpenTopic(form, topic);
                 Ui.Pick(Channels(form), "DirectCode", code);
