@@ -173,11 +173,11 @@ namespace MIVINEXManage.Service
                     }
 
                     // WebClient does not undo the gzip or deflate encoding that the headers ask for.
-                    string encoding = (webClient.ResponseHeaders == null ? null : webClient.ResponseHeaders["Content-Encoding"]) ?? "";
-                    if (encoding.ToLower() == "gzip" || encoding.ToLower() == "deflate")
+                    string encoding = ((webClient.ResponseHeaders == null ? null : webClient.ResponseHeaders["Content-Encoding"]) ?? "").ToLower();
+                    if (encoding == "gzip" || encoding == "deflate")
                     {
                         using (MemoryStream packed = new MemoryStream(bytes2))
-                        using (Stream unpacked = encoding.ToLower() == "gzip" ? (Stream)new GZipStream(packed, CompressionMode.Decompress) : new DeflateStream(packed, CompressionMode.Decompress))
+                        using (Stream unpacked = encoding == "gzip" ? (Stream)new GZipStream(packed, CompressionMode.Decompress) : new DeflateStream(packed, CompressionMode.Decompress))
                         using (MemoryStream plain = new MemoryStream())
                         {
                             unpacked.CopyTo(plain);
