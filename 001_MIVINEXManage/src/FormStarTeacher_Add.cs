@@ -279,6 +279,7 @@ namespace MIVINEXManage
 
             //使用HttpClient操作
             string res;
+            using (content)
             using (HttpClient _httpClient = new HttpClient())
             {
                 _httpClient.DefaultRequestHeaders.Accept.Clear();

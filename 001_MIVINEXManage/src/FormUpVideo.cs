@@ -131,7 +131,9 @@ namespace MIVINEXManage
                 reqStream.Position = 0;
                 HttpContent content = new StreamContent(reqStream);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                return http.PostAsync(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostVideo"), content).Result.Content.ReadAsStringAsync().Result;
+                using (content)
+                using (HttpResponseMessage response = http.PostAsync(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostVideo"), content).Result)
+                    return response.Content.ReadAsStringAsync().Result;
             }
         }
 

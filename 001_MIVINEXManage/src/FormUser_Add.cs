@@ -252,6 +252,7 @@ namespace MIVINEXManage
             HttpContent content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             string newtcoursecode;
+            using (content)
             using (HttpClient httpclient = new HttpClient())
             {
                 httpclient.DefaultRequestHeaders.Accept.Clear();

@@ -290,6 +290,7 @@ namespace MIVINEXManage
             HttpContent content = new StreamContent(reqStream);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             string result;
+            using (content)
             using (HttpClient http = new HttpClient())
             {
                 http.DefaultRequestHeaders.Accept.Clear();
@@ -341,6 +342,7 @@ namespace MIVINEXManage
             HttpContent content = new StreamContent(reqStream);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             string result;
+            using (content)
             using (HttpClient http = new HttpClient())
             {
                 http.DefaultRequestHeaders.Accept.Clear();

@@ -61,6 +61,7 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+                using (_postStream)
                 using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
                 {
                     response = client.DeleteAsync(uri).Result;

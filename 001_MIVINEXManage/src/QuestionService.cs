@@ -58,6 +58,7 @@ namespace MIVINEXManage
             ms.Position = 0;
             HttpContent content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (HttpClient httpClient = new HttpClient())
             {
                 using (HttpResponseMessage response = httpClient.PostAsync(address, content).Result)
@@ -115,6 +116,7 @@ namespace MIVINEXManage
                 ms.Position = 0;
                 HttpContent content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (HttpClient httpClient = new HttpClient())
                 {
                     response = httpClient.DeleteAsync(address).Result;                       

@@ -25,6 +25,7 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+            using (_postStream)
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
             {
                 using (var response =  client.PostAsync(uri, _postStream).Result)
@@ -49,6 +50,7 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+            using (_postStream)
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
             {
                 using (var response = client.PostAsync(uri, _postStream).Result)
@@ -104,6 +106,7 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+                using (_postStream)
                 using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
                 {
                     response = client.DeleteAsync(uri).Result;

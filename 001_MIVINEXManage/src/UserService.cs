@@ -26,6 +26,7 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+            using (_postStream)
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
             {
                 using (var response =  client.PostAsync(uri, _postStream).Result)
@@ -50,6 +51,7 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+            using (_postStream)
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
             {
                 using (var response = client.PostAsync(uri, _postStream).Result)
@@ -222,6 +224,7 @@ namespace MIVINEXManage
             _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+            using (_postStream)
             using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
             {
                 using (var response = client.PostAsync(uri, _postStream).Result)
@@ -316,6 +319,7 @@ namespace MIVINEXManage
                 _postStream.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
 
+                using (_postStream)
                 using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
                 {
                     response = client.DeleteAsync(uri).Result;

@@ -81,6 +81,7 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (var client = new HttpClient())
             {
                 // The status is not checked; an error reply's body is returned as text just like a
@@ -109,9 +110,9 @@ namespace MIVINEXManage.Service
                 using (HttpClient client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
-                    HttpResponseMessage response = client.DeleteAsync(_RestUri).Result;
-                    // The response body is returned whatever the status code.
-                    result = response.Content.ReadAsStringAsync().Result;
+                    using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
+                        // The response body is returned whatever the status code.
+                        result = response.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

@@ -90,6 +90,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     // The status is not checked; whatever body comes back is returned to the caller.
@@ -124,6 +125,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     response = client.PostAsync(uri, content).Result;
@@ -152,6 +154,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     // The reply body is returned whatever the status code.

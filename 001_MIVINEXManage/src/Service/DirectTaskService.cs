@@ -89,6 +89,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     // The status is not checked; the body is returned as is.
@@ -122,6 +123,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     response = client.PostAsync(uri, content).Result;
@@ -149,6 +151,7 @@ namespace MIVINEXManage.Service
 
                 var content = new StreamContent(ms);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                using (content)
                 using (var client = new HttpClient())
                 {
                     // The reply body is returned whatever the status code.

@@ -76,6 +76,7 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (var client = new HttpClient())
             {
                 // The status is not checked; an error reply's body is returned like a success.
@@ -104,9 +105,9 @@ namespace MIVINEXManage.Service
                 using (HttpClient client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
-                    HttpResponseMessage response = client.DeleteAsync(_RestUri).Result;
-                    // The body is returned whatever the status code.
-                    result = response.Content.ReadAsStringAsync().Result;
+                    using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
+                        // The body is returned whatever the status code.
+                        result = response.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

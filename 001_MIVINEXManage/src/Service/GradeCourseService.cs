@@ -52,6 +52,7 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (var client = new HttpClient())
             {
                 using (var response = client.PostAsync(uri, content).Result)

@@ -69,6 +69,7 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+            using (httpcontent)
             using (var client = new System.Net.Http.HttpClient())
             {
                 // This runs outside LogHelper.Logger, so network errors reach the caller directly. The
@@ -94,8 +95,8 @@ namespace MIVINEXManage.Service
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     // DeleteAsync does not check the status, so the server's error text comes back
                     // as the result.
-                    var message = client.DeleteAsync(url).Result;
-                    result = message.Content.ReadAsStringAsync().Result;
+                    using (var message = client.DeleteAsync(url).Result)
+                        result = message.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

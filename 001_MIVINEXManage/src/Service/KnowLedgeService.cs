@@ -73,6 +73,7 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             HttpContent httpcontent = new StreamContent(mstream);
             httpcontent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (httpcontent)
             using (var client = new HttpClient())
             {
                 // Not wrapped in LogHelper.Logger, so failures propagate unlogged. Any status,
@@ -98,8 +99,8 @@ namespace MIVINEXManage.Service
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     // Without a status check, an error response's body is returned as if it were
                     // the result.
-                    var message = client.DeleteAsync(url).Result;
-                    result = message.Content.ReadAsStringAsync().Result;
+                    using (var message = client.DeleteAsync(url).Result)
+                        result = message.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

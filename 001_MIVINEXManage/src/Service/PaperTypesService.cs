@@ -71,6 +71,7 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+            using (httpcontent)
             using (var client = new System.Net.Http.HttpClient())
             {
                 // The caller gets the raw response text whatever the status code. Exceptions here
@@ -96,8 +97,8 @@ namespace MIVINEXManage.Service
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     // The response status is not inspected, so a failed delete still returns the
                     // server's reply text.
-                    var message= client.DeleteAsync(url).Result;
-                    result = message.Content.ReadAsStringAsync().Result;
+                    using (var message= client.DeleteAsync(url).Result)
+                        result = message.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

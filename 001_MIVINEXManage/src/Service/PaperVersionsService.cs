@@ -75,6 +75,7 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+            using (httpcontent)
             using (var client = new System.Net.Http.HttpClient())
             {
                 // Outside LogHelper.Logger, so exceptions go straight to the caller. The status code
@@ -99,8 +100,8 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     // Whatever the status, the response text is passed back as the result.
-                    var message= client.DeleteAsync(url).Result;
-                    result = message.Content.ReadAsStringAsync().Result;
+                    using (var message= client.DeleteAsync(url).Result)
+                        result = message.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

@@ -70,6 +70,7 @@ namespace MIVINEXManage.Service
             mstream.Position = 0;
             System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
             httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+            using (httpcontent)
             using (var client = new System.Net.Http.HttpClient())
             {
                 // Not inside LogHelper.Logger, so errors propagate unlogged. The response status is
@@ -94,8 +95,8 @@ namespace MIVINEXManage.Service
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     // The delete's status code is not examined, so an error reply is returned as
                     // the result text.
-                    var message= client.DeleteAsync(url).Result;
-                    result = message.Content.ReadAsStringAsync().Result;
+                    using (var message= client.DeleteAsync(url).Result)
+                        result = message.Content.ReadAsStringAsync().Result;
                 }
              
             });

@@ -65,6 +65,7 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+                using (httpcontent)
                 using (var client = new System.Net.Http.HttpClient())
                 {
                      // DeleteAsync does not check the status, so an error reply is returned as the

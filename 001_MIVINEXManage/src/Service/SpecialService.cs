@@ -88,6 +88,7 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+                using (httpcontent)
                 using (var client = new System.Net.Http.HttpClient())
                 {
                     // The status is not checked, so the reply body is returned whether the save
@@ -124,6 +125,7 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+                using (httpcontent)
                 using (var client = new System.Net.Http.HttpClient())
                 {
                      // Posted without a status check, so error text is returned as the result.
@@ -156,6 +158,7 @@ namespace MIVINEXManage.Service
                 mstream.Position = 0;
                 System.Net.Http.HttpContent httpcontent = new System.Net.Http.StreamContent(mstream);
                 httpcontent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
+                using (httpcontent)
                 using (var client = new System.Net.Http.HttpClient())
                 {
                      // The status of the delete is not inspected.

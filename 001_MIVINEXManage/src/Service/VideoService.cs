@@ -41,7 +41,10 @@ namespace MIVINEXManage.Service
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteVideo?id=" + videoCode));
                 using (var client = new HttpClient())
                 {
-                    result = client.DeleteAsync(url).Result.Content.ReadAsStringAsync().Result;
+                    using (var response = client.DeleteAsync(url).Result)
+                    {
+                        result = response.Content.ReadAsStringAsync().Result;
+                    }
                 }
             });
             return result;

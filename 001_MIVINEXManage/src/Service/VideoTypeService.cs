@@ -66,6 +66,7 @@ namespace MIVINEXManage.Service
 
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (var client = new HttpClient())
             {
                 using (var response = client.PostAsync(uri, content).Result)
@@ -87,8 +88,8 @@ namespace MIVINEXManage.Service
                 using (HttpClient client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
-                    HttpResponseMessage response = client.DeleteAsync(_RestUri).Result;
-                    result = response.Content.ReadAsStringAsync().Result;
+                    using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
+                        result = response.Content.ReadAsStringAsync().Result;
                 }
             });
             return result;

@@ -62,9 +62,13 @@ namespace MIVINEXManage.Service
             ms.Position = 0;
             var content = new StreamContent(ms);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (content)
             using (HttpClient client = new HttpClient())
             {
-                return client.PostAsync(uri, content).Result.Content.ReadAsStringAsync().Result;
+                using (var response = client.PostAsync(uri, content).Result)
+                {
+                    return response.Content.ReadAsStringAsync().Result;
+                }
             }
         }
 
@@ -92,7 +96,11 @@ namespace MIVINEXManage.Service
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, path + Uri.EscapeDataString(schoolCode ?? "")));
                 using (HttpClient client = new HttpClient())
                 {
-                    result = client.SendAsync(new HttpRequestMessage(method, url)).Result.Content.ReadAsStringAsync().Result;
+                    using (var request = new HttpRequestMessage(method, url))
+                    using (var response = client.SendAsync(request).Result)
+                    {
+                        result = response.Content.ReadAsStringAsync().Result;
+                    }
                 }
             });
             return result;
