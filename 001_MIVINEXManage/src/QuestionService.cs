@@ -87,12 +87,14 @@ namespace MIVINEXManage
                 {
                     httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     Task<HttpResponseMessage> response = httpClient.GetAsync(address);
-                    HttpResponseMessage result = response.Result;
-                    // A non-2xx status throws HttpRequestException here. Logger logs and rethrows
-                    // it, so no table reaches the caller.
-                    response.Result.EnsureSuccessStatusCode();
-                    string Getstring = result.Content.ReadAsStringAsync().Result;
-                    dt = JsonConvert.DeserializeObject<DataTable>(Getstring);
+                    using (HttpResponseMessage result = response.Result)
+                    {
+                        // A non-2xx status throws HttpRequestException here. Logger logs and rethrows
+                        // it, so no table reaches the caller.
+                        response.Result.EnsureSuccessStatusCode();
+                        string Getstring = result.Content.ReadAsStringAsync().Result;
+                        dt = JsonConvert.DeserializeObject<DataTable>(Getstring);
+                    }
                 }
             });
             return dt;

@@ -131,14 +131,15 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    var _statusCode = response.Result;
+                    using (var _statusCode = response.Result)
+                    {
+                        response.Result.EnsureSuccessStatusCode();
 
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = _statusCode.Content.ReadAsStringAsync().Result;
 
 
-                    objUser = JsonConvert.DeserializeObject<qc_User>(result);
+                        objUser = JsonConvert.DeserializeObject<qc_User>(result);
+                    }
                 }
             }, null, null);
 
@@ -163,14 +164,15 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    var _statusCode = response.Result;
+                    using (var _statusCode = response.Result)
+                    {
+                        response.Result.EnsureSuccessStatusCode();
 
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = _statusCode.Content.ReadAsStringAsync().Result;
 
 
-                    objUser = Convert.ToBoolean(result);
+                        objUser = Convert.ToBoolean(result);
+                    }
                 }
             }, null, null);
 
@@ -192,14 +194,15 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    var _statusCode = response.Result;
+                    using (var _statusCode = response.Result)
+                    {
+                        response.Result.EnsureSuccessStatusCode();
 
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = _statusCode.Content.ReadAsStringAsync().Result;
 
 
-                    schoolcodeModel = JsonConvert.DeserializeObject<schoolCodeClass>(result);
+                        schoolcodeModel = JsonConvert.DeserializeObject<schoolCodeClass>(result);
+                    }
                 }
             }, null, null);
             return schoolcodeModel.SChoolCode;
@@ -255,14 +258,15 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    var _statusCode = response.Result;
+                    using (var _statusCode = response.Result)
+                    {
+                        response.Result.EnsureSuccessStatusCode();
 
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = _statusCode.Content.ReadAsStringAsync().Result;
 
 
-                    objUser = JsonConvert.DeserializeObject<view_userInfo>(result);
+                        objUser = JsonConvert.DeserializeObject<view_userInfo>(result);
+                    }
                 }
             }, null, null);
             return objUser;
@@ -284,14 +288,15 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    var _statusCode = response.Result;
+                    using (var _statusCode = response.Result)
+                    {
+                        response.Result.EnsureSuccessStatusCode();
 
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = _statusCode.Content.ReadAsStringAsync().Result;
 
 
-                    objUser = JsonConvert.DeserializeObject<qc_User>(result);
+                        objUser = JsonConvert.DeserializeObject<qc_User>(result);
+                    }
                 }
             }, null, null);
             return objUser;

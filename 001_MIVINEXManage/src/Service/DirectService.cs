@@ -32,16 +32,17 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     var response = client.GetAsync(_RestUri);
-                    var json = response.Result;
+                    using (var json = response.Result)
+                    {
+                        // A non-2xx status throws HttpRequestException here, so an error page never
+                        // reaches the DataTable converter.
+                        response.Result.EnsureSuccessStatusCode();
 
-                    // A non-2xx status throws HttpRequestException here, so an error page never
-                    // reaches the DataTable converter.
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string data = json.Content.ReadAsStringAsync().Result;
-                    // Json.NET's DataTable conversion expects a JSON array of flat objects; each
-                    // object becomes a row and its property names become columns.
-                    tempList = JsonConvert.DeserializeObject<DataTable>(data);
+                        string data = json.Content.ReadAsStringAsync().Result;
+                        // Json.NET's DataTable conversion expects a JSON array of flat objects; each
+                        // object becomes a row and its property names become columns.
+                        tempList = JsonConvert.DeserializeObject<DataTable>(data);
+                    }
                 }
 
             });

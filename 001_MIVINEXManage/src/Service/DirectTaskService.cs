@@ -31,16 +31,17 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/jsion");
                     var response = client.GetAsync(_RestUri);
-                    var json = response.Result;
+                    using (var json = response.Result)
+                    {
+                        // A non-2xx status throws HttpRequestException here, before the body is
+                        // parsed.
+                        response.Result.EnsureSuccessStatusCode();
 
-                    // A non-2xx status throws HttpRequestException here, before the body is
-                    // parsed.
-                    response.Result.EnsureSuccessStatusCode();
-
-                    string data = json.Content.ReadAsStringAsync().Result;
-                    // Expects a JSON array of flat objects; property names become the table's
-                    // columns.
-                    tempList = JsonConvert.DeserializeObject<DataTable>(data);
+                        string data = json.Content.ReadAsStringAsync().Result;
+                        // Expects a JSON array of flat objects; property names become the table's
+                        // columns.
+                        tempList = JsonConvert.DeserializeObject<DataTable>(data);
+                    }
                 }
 
             });
