@@ -8,4 +8,4 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8765) 2>/dev/null; then
   (cd stubs/Server/bin/Debug/net48 && exec nohup mono MIVINEXServer.exe 8765 > server.log 2>&1) &
   sleep 3
 fi
-mono 001_MIVINEXManage/bin/Debug/net48/MIVINEXManage.exe
+mono MIVINEXManage/bin/Debug/net48/MIVINEXManage.exe

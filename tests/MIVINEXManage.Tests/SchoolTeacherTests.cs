@@ -26,7 +26,7 @@ namespace MIVINEXManage.Tests
         private static string Picture()
         {
             string path = Path.Combine(Path.GetTempPath(), Ui.Unique("head") + ".png");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_MIVINEXManage", "Resources", "button.png"), path);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "MIVINEXManage", "Resources", "button.png"), path);
             return path;
         }
 
