@@ -72,29 +72,29 @@ namespace MIVINEXManage
 		/// </summary>
 		private void BindData(string sOrgize = "", string key = "")
 		{
-			int num = 0;
+			int index;
 			PubClass.InitDataGrid(this.dataGridView1);
 			this.dataGridView1.Columns.Clear();
-			num = this.dataGridView1.Columns.Add("Role", "角色");
-			this.dataGridView1.Columns[num].DataPropertyName = "Role";
-			num = this.dataGridView1.Columns.Add("UserCode", "用户代码");
-			this.dataGridView1.Columns[num].DataPropertyName = "UserCode";
-			num = this.dataGridView1.Columns.Add("UserName", "用户名称");
-			this.dataGridView1.Columns[num].DataPropertyName = "UserName";
-			num = this.dataGridView1.Columns.Add("Phone", "手机号码");
-			this.dataGridView1.Columns[num].DataPropertyName = "Phone";
-			num = this.dataGridView1.Columns.Add("Email", "电子邮件");
-			this.dataGridView1.Columns[num].DataPropertyName = "Email";
-			num = this.dataGridView1.Columns.Add("Sex", "性别");
-			this.dataGridView1.Columns[num].DataPropertyName = "Sex";
-			num = this.dataGridView1.Columns.Add("School", "学校");
-			this.dataGridView1.Columns[num].DataPropertyName = "School";
-			num = this.dataGridView1.Columns.Add("CreateDate", "创建日期");
-			this.dataGridView1.Columns[num].DataPropertyName = "CreateDate";
-			num = this.dataGridView1.Columns.Add("UserDescribe", "用户描述");
-			this.dataGridView1.Columns[num].DataPropertyName = "UserDescribe";
-			num = this.dataGridView1.Columns.Add("ApproveStatus", "审核状态");
-			this.dataGridView1.Columns[num].DataPropertyName = "ApproveStatus";
+			index = this.dataGridView1.Columns.Add("Role", "角色");
+			this.dataGridView1.Columns[index].DataPropertyName = "Role";
+			index = this.dataGridView1.Columns.Add("UserCode", "用户代码");
+			this.dataGridView1.Columns[index].DataPropertyName = "UserCode";
+			index = this.dataGridView1.Columns.Add("UserName", "用户名称");
+			this.dataGridView1.Columns[index].DataPropertyName = "UserName";
+			index = this.dataGridView1.Columns.Add("Phone", "手机号码");
+			this.dataGridView1.Columns[index].DataPropertyName = "Phone";
+			index = this.dataGridView1.Columns.Add("Email", "电子邮件");
+			this.dataGridView1.Columns[index].DataPropertyName = "Email";
+			index = this.dataGridView1.Columns.Add("Sex", "性别");
+			this.dataGridView1.Columns[index].DataPropertyName = "Sex";
+			index = this.dataGridView1.Columns.Add("School", "学校");
+			this.dataGridView1.Columns[index].DataPropertyName = "School";
+			index = this.dataGridView1.Columns.Add("CreateDate", "创建日期");
+			this.dataGridView1.Columns[index].DataPropertyName = "CreateDate";
+			index = this.dataGridView1.Columns.Add("UserDescribe", "用户描述");
+			this.dataGridView1.Columns[index].DataPropertyName = "UserDescribe";
+			index = this.dataGridView1.Columns.Add("ApproveStatus", "审核状态");
+			this.dataGridView1.Columns[index].DataPropertyName = "ApproveStatus";
 			this.dataGridView1.AutoGenerateColumns = false;
 			// A non-empty PubClass.schoolCode overwrites the code passed to the constructor. The
 			// constructor value is only used while PubClass.schoolCode is empty.
@@ -109,7 +109,7 @@ namespace MIVINEXManage
 		/// Adding the tree node does not select it, so AfterSelect does not fire. The first load
 		/// therefore runs through the query button.
 		/// </summary>
-		private void FormUserList_Load(object sender, EventArgs e)
+		private void FormSchoolTeacherList_Load(object sender, EventArgs e)
 		{
 			this.InitTree();
 			this.qqButton4_Click(sender, e);
@@ -142,131 +142,131 @@ namespace MIVINEXManage
 			{
 				try
 				{
-					HSSFWorkbook hSSFWorkbook = new HSSFWorkbook(fileStream);
-					int numberOfSheets = hSSFWorkbook.NumberOfSheets;
+					HSSFWorkbook workbook = new HSSFWorkbook(fileStream);
+					int numberOfSheets = workbook.NumberOfSheets;
 					for (int i = 0; i < numberOfSheets; i++)
 					{
-						ISheet sheetAt = hSSFWorkbook.GetSheetAt(i);
-						for (int j = 1; j <= sheetAt.LastRowNum; j++)
+						ISheet sheet = workbook.GetSheetAt(i);
+						for (int j = 1; j <= sheet.LastRowNum; j++)
 						{
-							string text = string.Empty;
+							string userName = string.Empty;
 							try
 							{
 								// A missing row or cell throws here. The catch shows a message and
 								// leaves the value empty, so that row is skipped. Cells that are
 								// neither text nor numbers also give an empty value and are
 								// skipped without a message.
-								if (sheetAt.GetRow(j).GetCell(0).CellType == CellType.String)
+								if (sheet.GetRow(j).GetCell(0).CellType == CellType.String)
 								{
-									text = sheetAt.GetRow(j).GetCell(0).StringCellValue;
+									userName = sheet.GetRow(j).GetCell(0).StringCellValue;
 								}
-								else if (sheetAt.GetRow(j).GetCell(0).CellType == CellType.Numeric)
+								else if (sheet.GetRow(j).GetCell(0).CellType == CellType.Numeric)
 								{
 									// Phone numbers typed as numbers arrive as doubles. For
 									// example, 13812345678 becomes the text "13812345678".
-									text = sheetAt.GetRow(j).GetCell(0).NumericCellValue.ToString();
+									userName = sheet.GetRow(j).GetCell(0).NumericCellValue.ToString();
 								}
 							}
 							catch
 							{
 								MessageBox.Show("用户名不能为空");
-								text = "";
+								userName = "";
 							}
-							if (string.IsNullOrEmpty(text))
+							if (string.IsNullOrEmpty(userName))
 							{
 								continue;
 							}
-							string text2 = string.Empty;
+							string mobile = string.Empty;
 							try
 							{
-								if (sheetAt.GetRow(j).GetCell(1).CellType == CellType.String)
+								if (sheet.GetRow(j).GetCell(1).CellType == CellType.String)
 								{
-									text2 = sheetAt.GetRow(j).GetCell(1).StringCellValue;
+									mobile = sheet.GetRow(j).GetCell(1).StringCellValue;
 								}
-								else if (sheetAt.GetRow(j).GetCell(1).CellType == CellType.Numeric)
+								else if (sheet.GetRow(j).GetCell(1).CellType == CellType.Numeric)
 								{
-									text2 = sheetAt.GetRow(j).GetCell(1).NumericCellValue.ToString();
+									mobile = sheet.GetRow(j).GetCell(1).NumericCellValue.ToString();
 								}
 							}
 							catch
 							{
 								MessageBox.Show("手机号不能为空");
-								text2 = "";
+								mobile = "";
 							}
-							if (string.IsNullOrEmpty(text2))
+							if (string.IsNullOrEmpty(mobile))
 							{
 								continue;
 							}
-							string text3 = string.Empty;
+							string email = string.Empty;
 							try
 							{
-								if (sheetAt.GetRow(j).GetCell(2).CellType == CellType.String)
+								if (sheet.GetRow(j).GetCell(2).CellType == CellType.String)
 								{
-									text3 = sheetAt.GetRow(j).GetCell(2).StringCellValue;
+									email = sheet.GetRow(j).GetCell(2).StringCellValue;
 								}
-								else if (sheetAt.GetRow(j).GetCell(2).CellType == CellType.Numeric)
+								else if (sheet.GetRow(j).GetCell(2).CellType == CellType.Numeric)
 								{
-									text3 = sheetAt.GetRow(j).GetCell(2).NumericCellValue.ToString();
+									email = sheet.GetRow(j).GetCell(2).NumericCellValue.ToString();
 								}
 							}
 							catch
 							{
 								MessageBox.Show("邮件不能为空");
-								text3 = "";
+								email = "";
 							}
-							if (string.IsNullOrEmpty(text3))
+							if (string.IsNullOrEmpty(email))
 							{
 								continue;
 							}
-							string text4 = string.Empty;
+							string role = string.Empty;
 							try
 							{
-								if (sheetAt.GetRow(j).GetCell(3).CellType == CellType.String)
+								if (sheet.GetRow(j).GetCell(3).CellType == CellType.String)
 								{
-									text4 = sheetAt.GetRow(j).GetCell(3).StringCellValue;
+									role = sheet.GetRow(j).GetCell(3).StringCellValue;
 								}
-								else if (sheetAt.GetRow(j).GetCell(3).CellType == CellType.Numeric)
+								else if (sheet.GetRow(j).GetCell(3).CellType == CellType.Numeric)
 								{
-									text4 = sheetAt.GetRow(j).GetCell(3).NumericCellValue.ToString();
+									role = sheet.GetRow(j).GetCell(3).NumericCellValue.ToString();
 								}
 							}
 							catch
 							{
 								MessageBox.Show("角色不能为空");
-								text4 = "";
+								role = "";
 							}
-							if (string.IsNullOrEmpty(text4))
+							if (string.IsNullOrEmpty(role))
 							{
 								continue;
 							}
 							// The checks above only catch empty values. This one also drops rows
 							// whose name, phone or email is only whitespace. The role is not
 							// checked again here.
-							if (string.IsNullOrWhiteSpace(text) || string.IsNullOrWhiteSpace(text2) || string.IsNullOrWhiteSpace(text3))
+							if (string.IsNullOrWhiteSpace(userName) || string.IsNullOrWhiteSpace(mobile) || string.IsNullOrWhiteSpace(email))
 							{
 								continue;
 							}
 							UserService userService = new UserService();
-							qc_User qc_User = new qc_User();
+							qc_User user = new qc_User();
 							// Every imported user gets the initial password of the ImportPass
 							// setting, hashed with PubClass.MD5 before it is stored.
-							string str = PubClass.MD5(PubClass.ReadValueByKey("ImportPass"));
-							qc_User.Pass = str;
-							qc_User.UserName = text;
-							qc_User.Phone = text2;
-							qc_User.Email = text3;
+							string pass = PubClass.MD5(PubClass.ReadValueByKey("ImportPass"));
+							user.Pass = pass;
+							user.UserName = userName;
+							user.Phone = mobile;
+							user.Email = email;
 							// Only the exact text "学生" gives role 2 (student). Any other non-empty
 							// role text gives role 1 (teacher). These codes match the labels in
 							// dataGridView1_CellFormatting.
-							qc_User.Role = new int?((!(text4 == "学生")) ? 1 : 2);
-							qc_User.HeadPic = "/upload/headpic/default.jpg";
-							string text5 = userService.SaveUser(qc_User);
+							user.Role = (role == "学生") ? 2 : 1;
+							user.HeadPic = "/upload/headpic/default.jpg";
+							string msg = userService.SaveUser(user);
 							// A reply with no '|' is treated as a failure and shown with the user
 							// name in front. A reply containing '|' is treated as success and
 							// shows nothing.
-							if (text5.Split('|').Length == 1)
+							if (msg.Split('|').Length == 1)
 							{
-								MessageBox.Show(text + text5);
+								MessageBox.Show(userName + msg);
 							}
 						}
 					}
@@ -287,8 +287,8 @@ namespace MIVINEXManage
 		{
 			if (this.dataGridView1.CurrentRow != null)
 			{
-				string u = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
-				FormUser_Add formUser_Add = new FormUser_Add(u);
+				string userCode = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
+				FormUser_Add formUser_Add = new FormUser_Add(userCode);
 				if (formUser_Add.ShowDialog() == DialogResult.OK)
 				{
 					this.qqButton4_Click(sender, e);
@@ -333,7 +333,7 @@ namespace MIVINEXManage
 		/// </summary>
 		private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			string text = "";
+			string code = "";
 			if (this.dataGridView1.Columns[e.ColumnIndex].Name.ToLower() == "approvestatus")
 			{
 				// A DBNull status is shown as "未提交" (not submitted).
@@ -341,8 +341,8 @@ namespace MIVINEXManage
 				{
 					e.Value = "";
 				}
-				text = e.Value.ToString();
-				switch (text)
+				code = e.Value.ToString();
+				switch (code)
 				{
 				case "":
 					e.Value = "未提交";
@@ -369,8 +369,8 @@ namespace MIVINEXManage
 				{
 					e.Value = "";
 				}
-				text = e.Value.ToString();
-				switch (text)
+				code = e.Value.ToString();
+				switch (code)
 				{
 				case "":
 					e.Value = "其他";
@@ -413,12 +413,12 @@ namespace MIVINEXManage
 				// qqButton1_Click_1, which only unlinks the user from the school.
 				string uCode = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
 				UserService userService = new UserService();
-				string text = userService.DeleteUser(uCode);
-				if (text.Contains("删除成功"))
+				string msg = userService.DeleteUser(uCode);
+				if (msg.Contains("删除成功"))
 				{
 					this.dataGridView1.Rows.Remove(this.dataGridView1.CurrentRow);
 				}
-				MessageBox.Show(text);
+				MessageBox.Show(msg);
 			}
 		}
 
@@ -432,7 +432,7 @@ namespace MIVINEXManage
 			{
 				string uCode = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
 				UserService userService = new UserService();
-				string text = userService.AuditUser(new qc_User_Ext
+				string msg = userService.AuditUser(new qc_User_Ext
 				{
 					UserCode = uCode,
 					ApproveDate = DateTime.Now,
@@ -441,7 +441,7 @@ namespace MIVINEXManage
 					ApproveRemark = "",
 					ApproveStatus = "1"
 				});
-				if (text.IndexOf("成功") >= 0)
+				if (msg.IndexOf("成功") >= 0)
 				{
 					this.dataGridView1.CurrentRow.Cells["ApproveStatus"].Value = "1";
 				}
@@ -455,8 +455,8 @@ namespace MIVINEXManage
 		private void qqButton6_Click(object sender, EventArgs e)
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
-			string text = executingAssembly.GetManifestResourceNames().FirstOrDefault((string n) => n.IndexOf("UserTemplate") >= 0);
-			if (string.IsNullOrEmpty(text))
+			string name = executingAssembly.GetManifestResourceNames().FirstOrDefault((string n) => n.IndexOf("UserTemplate") >= 0);
+			if (string.IsNullOrEmpty(name))
 			{
 				MessageBox.Show("用户导入模板丢失");
 				return;
@@ -466,13 +466,12 @@ namespace MIVINEXManage
 			saveFileDialog.Title = "获取用户导入模板";
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				string fileName = saveFileDialog.FileName;
 				Stream stream = saveFileDialog.OpenFile();
-				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(text);
+				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(name);
 				long length = manifestResourceStream.Length;
-				byte[] array = new byte[length];
-				int count = manifestResourceStream.Read(array, 0, (int)length);
-				stream.Write(array, 0, (int)length);
+				byte[] buffer = new byte[length];
+				manifestResourceStream.Read(buffer, 0, (int)length);
+				stream.Write(buffer, 0, (int)length);
 				stream.Close();
 			}
 		}
@@ -497,8 +496,8 @@ namespace MIVINEXManage
 		{
 			if (this.dataGridView1.CurrentRow != null)
 			{
-				string u = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
-				FormUser_Add formUser_Add = new FormUser_Add(u);
+				string userCode = this.dataGridView1.CurrentRow.Cells["UserCode"].Value.ToString();
+				FormUser_Add formUser_Add = new FormUser_Add(userCode);
 				if (formUser_Add.ShowDialog() == DialogResult.OK)
 				{
 					this.qqButton4_Click(sender, e);
@@ -528,14 +527,14 @@ namespace MIVINEXManage
 				else
 				{
 					string schoolCode = PubClass.schoolCode;
-					string text = userService.DeleteSchoolUser(uCode, schoolCode);
+					string msg = userService.DeleteSchoolUser(uCode, schoolCode);
 					// The row is removed locally only when the reply reports success. This keeps
 					// the grid in line with the server without a reload.
-					if (text.Contains("删除成功"))
+					if (msg.Contains("删除成功"))
 					{
 						this.dataGridView1.Rows.Remove(this.dataGridView1.CurrentRow);
 					}
-					MessageBox.Show(text);
+					MessageBox.Show(msg);
 				}
 			}
 		}
@@ -551,7 +550,7 @@ namespace MIVINEXManage
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(FormSchoolTeacherList));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(FormSchoolTeacherList));
 			this.panel1 = new Panel();
 			this.treeView1 = new TreeView();
 			this.panel2 = new Panel();
@@ -613,26 +612,26 @@ namespace MIVINEXManage
 			this.panel3.Size = new Size(1261, 38);
 			this.panel3.TabIndex = 0;
 			this.qqButton1.BackColor = Color.Transparent;
-			this.qqButton1.DownImage = (Image)componentResourceManager.GetObject("qqButton1.DownImage");
+			this.qqButton1.DownImage = (Image)resources.GetObject("qqButton1.DownImage");
 			this.qqButton1.Image = null;
 			this.qqButton1.IsShowBorder = true;
 			this.qqButton1.Location = new Point(335, 4);
-			this.qqButton1.MoveImage = (Image)componentResourceManager.GetObject("qqButton1.MoveImage");
+			this.qqButton1.MoveImage = (Image)resources.GetObject("qqButton1.MoveImage");
 			this.qqButton1.Name = "qqButton1";
-			this.qqButton1.NormalImage = (Image)componentResourceManager.GetObject("qqButton1.NormalImage");
+			this.qqButton1.NormalImage = (Image)resources.GetObject("qqButton1.NormalImage");
 			this.qqButton1.Size = new Size(102, 28);
 			this.qqButton1.TabIndex = 14;
 			this.qqButton1.Text = "删除网校关系";
 			this.qqButton1.UseVisualStyleBackColor = false;
 			this.qqButton1.Click += new EventHandler(qqButton1_Click_1);
 			this.qqButton7.BackColor = Color.Transparent;
-			this.qqButton7.DownImage = (Image)componentResourceManager.GetObject("qqButton7.DownImage");
+			this.qqButton7.DownImage = (Image)resources.GetObject("qqButton7.DownImage");
 			this.qqButton7.Image = null;
 			this.qqButton7.IsShowBorder = true;
 			this.qqButton7.Location = new Point(9, 4);
-			this.qqButton7.MoveImage = (Image)componentResourceManager.GetObject("qqButton7.MoveImage");
+			this.qqButton7.MoveImage = (Image)resources.GetObject("qqButton7.MoveImage");
 			this.qqButton7.Name = "qqButton7";
-			this.qqButton7.NormalImage = (Image)componentResourceManager.GetObject("qqButton7.NormalImage");
+			this.qqButton7.NormalImage = (Image)resources.GetObject("qqButton7.NormalImage");
 			this.qqButton7.Size = new Size(96, 28);
 			this.qqButton7.TabIndex = 13;
 			this.qqButton7.Text = "添加网校老师";
@@ -664,13 +663,13 @@ namespace MIVINEXManage
 			this.qqTxtKey.WaterText = "用户名称";
 			this.qqTxtKey.WordWrap = true;
 			this.qqBtnDel.BackColor = Color.Transparent;
-			this.qqBtnDel.DownImage = (Image)componentResourceManager.GetObject("qqBtnDel.DownImage");
+			this.qqBtnDel.DownImage = (Image)resources.GetObject("qqBtnDel.DownImage");
 			this.qqBtnDel.Image = null;
 			this.qqBtnDel.IsShowBorder = true;
 			this.qqBtnDel.Location = new Point(226, 3);
-			this.qqBtnDel.MoveImage = (Image)componentResourceManager.GetObject("qqBtnDel.MoveImage");
+			this.qqBtnDel.MoveImage = (Image)resources.GetObject("qqBtnDel.MoveImage");
 			this.qqBtnDel.Name = "qqBtnDel";
-			this.qqBtnDel.NormalImage = (Image)componentResourceManager.GetObject("qqBtnDel.NormalImage");
+			this.qqBtnDel.NormalImage = (Image)resources.GetObject("qqBtnDel.NormalImage");
 			this.qqBtnDel.Size = new Size(103, 28);
 			this.qqBtnDel.TabIndex = 4;
 			this.qqBtnDel.Text = "删除网校老师";
@@ -678,26 +677,26 @@ namespace MIVINEXManage
 			this.qqBtnDel.Visible = false;
 			this.qqBtnDel.Click += new EventHandler(qqBtnDel_Click);
 			this.qqButton4.BackColor = Color.Transparent;
-			this.qqButton4.DownImage = (Image)componentResourceManager.GetObject("qqButton4.DownImage");
+			this.qqButton4.DownImage = (Image)resources.GetObject("qqButton4.DownImage");
 			this.qqButton4.Image = null;
 			this.qqButton4.IsShowBorder = true;
 			this.qqButton4.Location = new Point(705, 5);
-			this.qqButton4.MoveImage = (Image)componentResourceManager.GetObject("qqButton4.MoveImage");
+			this.qqButton4.MoveImage = (Image)resources.GetObject("qqButton4.MoveImage");
 			this.qqButton4.Name = "qqButton4";
-			this.qqButton4.NormalImage = (Image)componentResourceManager.GetObject("qqButton4.NormalImage");
+			this.qqButton4.NormalImage = (Image)resources.GetObject("qqButton4.NormalImage");
 			this.qqButton4.Size = new Size(76, 28);
 			this.qqButton4.TabIndex = 3;
 			this.qqButton4.Text = "查询";
 			this.qqButton4.UseVisualStyleBackColor = false;
 			this.qqButton4.Click += new EventHandler(qqButton4_Click);
 			this.qqButton2.BackColor = Color.Transparent;
-			this.qqButton2.DownImage = (Image)componentResourceManager.GetObject("qqButton2.DownImage");
+			this.qqButton2.DownImage = (Image)resources.GetObject("qqButton2.DownImage");
 			this.qqButton2.Image = null;
 			this.qqButton2.IsShowBorder = true;
 			this.qqButton2.Location = new Point(111, 3);
-			this.qqButton2.MoveImage = (Image)componentResourceManager.GetObject("qqButton2.MoveImage");
+			this.qqButton2.MoveImage = (Image)resources.GetObject("qqButton2.MoveImage");
 			this.qqButton2.Name = "qqButton2";
-			this.qqButton2.NormalImage = (Image)componentResourceManager.GetObject("qqButton2.NormalImage");
+			this.qqButton2.NormalImage = (Image)resources.GetObject("qqButton2.NormalImage");
 			this.qqButton2.Size = new Size(109, 28);
 			this.qqButton2.TabIndex = 1;
 			this.qqButton2.Text = "编辑网校老师";
@@ -719,7 +718,7 @@ namespace MIVINEXManage
 			base.ForeColor = Color.Black;
 			base.Name = "FormSchoolTeacherList";
 			this.Text = "用户列表";
-			base.Load += new EventHandler(FormUserList_Load);
+			base.Load += new EventHandler(FormSchoolTeacherList_Load);
 			this.panel1.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
 			((ISupportInitialize)this.dataGridView1).EndInit();
