@@ -52,7 +52,6 @@ namespace MIVINEXManage
             {
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/app/home/Getqc_notifymessageDeleteById?infoId=" + Uri.EscapeDataString(id ?? "") + ""));
 
-                string _postInfo = JsonConvert.SerializeObject(id);
                 var ser = new DataContractJsonSerializer(typeof(string));
                 var ms = new MemoryStream();
                 ser.WriteObject(ms, id);

@@ -16,7 +16,6 @@ namespace MIVINEXManage
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/Audit"));
 
             // HTTP POST
-            string _postInfo = JsonConvert.SerializeObject(_objUser);
             var ser = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_User_Ext));
             var ms = new MemoryStream();
             ser.WriteObject(ms, _objUser);
@@ -41,7 +40,6 @@ namespace MIVINEXManage
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostUser"));
 
             // HTTP POST
-            string _postInfo = JsonConvert.SerializeObject(_objUser);
             var ser = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_User));
             var ms = new MemoryStream();
             ser.WriteObject(ms, _objUser);
@@ -97,7 +95,6 @@ namespace MIVINEXManage
             {
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteStarTeacher?id=" + Uri.EscapeDataString(id ?? "") + ""));
 
-                string _postInfo = JsonConvert.SerializeObject(id);
                 var ser = new DataContractJsonSerializer(typeof(string));
                 var ms = new MemoryStream();
                 ser.WriteObject(ms, id);

@@ -17,7 +17,6 @@ namespace MIVINEXManage
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/Audit"));
 
             // HTTP POST
-            string _postInfo = JsonConvert.SerializeObject(_objUser);
             var ser = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_User_Ext));
             var ms = new MemoryStream();
             ser.WriteObject(ms, _objUser);
@@ -42,7 +41,6 @@ namespace MIVINEXManage
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostUser"));
 
             // HTTP POST
-            string _postInfo = JsonConvert.SerializeObject(_objUser);
             var ser = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_User));
             var ms = new MemoryStream();
             ser.WriteObject(ms, _objUser);
@@ -131,11 +129,11 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    using (var _statusCode = response.Result)
+                    using (var message = response.Result)
                     {
                         response.Result.EnsureSuccessStatusCode();
 
-                        string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = message.Content.ReadAsStringAsync().Result;
 
 
                         objUser = JsonConvert.DeserializeObject<qc_User>(result);
@@ -152,7 +150,7 @@ namespace MIVINEXManage
         /// <returns></returns>
         public bool CheckUserRole(string userCode)
         {
-            bool objUser = false;
+            bool hasRole = false;
 
             LogHelper.Logger("UserService", "获取用户信息", ErrorHandle.Throw, () =>
             {
@@ -164,25 +162,23 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    using (var _statusCode = response.Result)
+                    using (var message = response.Result)
                     {
                         response.Result.EnsureSuccessStatusCode();
 
-                        string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = message.Content.ReadAsStringAsync().Result;
 
 
-                        objUser = Convert.ToBoolean(result);
+                        hasRole = Convert.ToBoolean(result);
                     }
                 }
             }, null, null);
 
-            return objUser;
+            return hasRole;
         }
 
         public string GetSchoolCode(string userCode, string pass)
         {
-            string SChoolCode = "";
-
             schoolCodeClass schoolcodeModel = new schoolCodeClass();
             LogHelper.Logger("UserService", "获取用户信息", ErrorHandle.Throw, () =>
             {
@@ -194,11 +190,11 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    using (var _statusCode = response.Result)
+                    using (var message = response.Result)
                     {
                         response.Result.EnsureSuccessStatusCode();
 
-                        string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = message.Content.ReadAsStringAsync().Result;
 
 
                         schoolcodeModel = JsonConvert.DeserializeObject<schoolCodeClass>(result);
@@ -218,7 +214,6 @@ namespace MIVINEXManage
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/app/home/PostEditUserPass"));
 
             // HTTP POST
-            string _postInfo = JsonConvert.SerializeObject(_objUser);
             var ser = new DataContractJsonSerializer(typeof(MIVINEXModels.MyUser));
             var ms = new MemoryStream();
             ser.WriteObject(ms, _objUser);
@@ -258,11 +253,11 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    using (var _statusCode = response.Result)
+                    using (var message = response.Result)
                     {
                         response.Result.EnsureSuccessStatusCode();
 
-                        string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = message.Content.ReadAsStringAsync().Result;
 
 
                         objUser = JsonConvert.DeserializeObject<view_userInfo>(result);
@@ -288,11 +283,11 @@ namespace MIVINEXManage
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
-                    using (var _statusCode = response.Result)
+                    using (var message = response.Result)
                     {
                         response.Result.EnsureSuccessStatusCode();
 
-                        string result = _statusCode.Content.ReadAsStringAsync().Result;
+                        string result = message.Content.ReadAsStringAsync().Result;
 
 
                         objUser = JsonConvert.DeserializeObject<qc_User>(result);
@@ -315,7 +310,6 @@ namespace MIVINEXManage
 
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteUser?id=" + Uri.EscapeDataString(id ?? "") + ""));
 
-                string _postInfo = JsonConvert.SerializeObject(id);
                 var ser = new DataContractJsonSerializer(typeof(string));
                 var ms = new MemoryStream();
                 ser.WriteObject(ms, id);
