@@ -97,7 +97,7 @@ namespace MIVINEXManage
                 using (WebClient client = new WebClient())
                 {
                     client.Headers["Type"] = "GET";
-                    client.Headers["Accept"] = "application/jsion";
+                    client.Headers["Accept"] = "application/json";
                     client.Encoding = Encoding.UTF8;
                     // The handler runs after Initialize has returned, so the fields are filled in
                     // later. It is raised on the UI thread, where the controls can be set.

@@ -30,7 +30,7 @@ namespace MIVINEXManage
             {
                 using (HttpClient httpClient = new HttpClient())
                 {
-                    httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
                     string result =
                         httpClient.GetStringAsync(address).Result;
                     DataTable DeserializeObject = JsonConvert.DeserializeObject<DataTable>(result);
@@ -71,7 +71,7 @@ namespace MIVINEXManage
             {
                 using (HttpClient httpClient = new HttpClient())
                 {
-                    httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
                     string result =
                         httpClient.GetStringAsync(address).Result;
                     dt = JsonConvert.DeserializeObject<DataTable>(result);
@@ -94,7 +94,7 @@ namespace MIVINEXManage
             {
                 using (HttpClient httpClient = new HttpClient())
                 {
-                    httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
                     string result =
                         httpClient.GetStringAsync(address).Result;
                     // A response body of null makes this null, replacing the empty paper created

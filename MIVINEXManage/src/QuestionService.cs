@@ -30,7 +30,7 @@ namespace MIVINEXManage
                 Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetQuestionSingle?questionCode=" + qCode + ""));
                 using (HttpClient httpClient = new HttpClient())
                 {
-                    httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
                     string result =
                         httpClient.GetStringAsync(address).Result;
                     objTemp = JsonConvert.DeserializeObject<ComplexQuestion>(result);
@@ -85,7 +85,7 @@ namespace MIVINEXManage
                 Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetQuestionList?paperCode=" + _paperCode + "&questionTypeCode=" + _questionType + ""));
                 using (HttpClient httpClient = new HttpClient())
                 {
-                    httpClient.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
                     Task<HttpResponseMessage> response = httpClient.GetAsync(address);
                     using (HttpResponseMessage result = response.Result)
                     {

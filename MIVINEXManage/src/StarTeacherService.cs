@@ -71,7 +71,7 @@ namespace MIVINEXManage
             {
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header  
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header  
                     string result = client.GetStringAsync(uri).Result;
 
                     dt = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(result);

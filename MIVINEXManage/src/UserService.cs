@@ -74,7 +74,7 @@ namespace MIVINEXManage
             {
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header  
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header  
                     string result = client.GetStringAsync(uri).Result;
 
                     dt = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(result);
@@ -98,7 +98,7 @@ namespace MIVINEXManage
             {
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header  
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header  
                     string result = client.GetStringAsync(uri).Result;
 
                     dt = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(result);
@@ -125,7 +125,7 @@ namespace MIVINEXManage
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header 
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header 
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
@@ -158,7 +158,7 @@ namespace MIVINEXManage
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header 
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header 
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
@@ -186,7 +186,7 @@ namespace MIVINEXManage
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header 
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header 
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
@@ -249,7 +249,7 @@ namespace MIVINEXManage
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header 
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header 
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 
@@ -279,7 +279,7 @@ namespace MIVINEXManage
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");//ACCEPT header 
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");//ACCEPT header 
 
                     Task<HttpResponseMessage> response = client.GetAsync(uri);
 

@@ -30,7 +30,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // .Result blocks until the body arrives; a non-success status makes
                     // GetStringAsync fail, surfacing as an AggregateException.
                     string data = client.GetStringAsync(_RestUri).Result;
@@ -53,7 +53,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     _objCourse = JsonConvert.DeserializeObject<qc_Course>(data);
                 }
@@ -109,7 +109,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
                         // The response body is returned whatever the status code.
                         result = response.Content.ReadAsStringAsync().Result;

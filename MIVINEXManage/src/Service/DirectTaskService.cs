@@ -29,7 +29,7 @@ namespace MIVINEXManage.Service
 
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     var response = client.GetAsync(_RestUri);
                     using (var json = response.Result)
                     {
@@ -61,7 +61,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     _objSpecial = JsonConvert.DeserializeObject<qc_DirectTask>(data);
                 }

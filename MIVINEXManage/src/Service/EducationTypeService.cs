@@ -27,7 +27,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // .Result blocks until the body arrives; a non-success status makes
                     // GetStringAsync fail inside the wrapped call.
                     string data = client.GetStringAsync(_RestUri).Result;
@@ -50,7 +50,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     _objGrade = JsonConvert.DeserializeObject<qc_educationtype>(data);
                 }
@@ -104,7 +104,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
                         // The body is returned whatever the status code.
                         result = response.Content.ReadAsStringAsync().Result;

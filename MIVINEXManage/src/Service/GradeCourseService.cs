@@ -28,7 +28,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     temp = JsonConvert.DeserializeObject<List<qc_gradecourse>>(data);
                 }

@@ -26,7 +26,7 @@ namespace MIVINEXManage.Service
             {
               using(var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // GetStringAsync throws on a non-success status, and .Result surfaces that as
                     // an AggregateException.
                     string data = client.GetStringAsync(url).Result;
@@ -46,7 +46,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(url).Result;
                     _objGrade = Newtonsoft.Json.JsonConvert.DeserializeObject<qc_Grade>(data);
                 }
@@ -92,7 +92,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // DeleteAsync does not check the status, so the server's error text comes back
                     // as the result.
                     using (var message = client.DeleteAsync(url).Result)

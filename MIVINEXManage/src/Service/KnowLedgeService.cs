@@ -29,7 +29,7 @@ namespace MIVINEXManage.Service
             {
                using(var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // A non-2xx status makes GetStringAsync fail, so the assignment below never
                     // runs.
                     string data = client.GetStringAsync(url).Result;
@@ -49,7 +49,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(url).Result;
                     _objKnowledge = Newtonsoft.Json.JsonConvert.DeserializeObject<qc_Knowledge>(data);
                 }
@@ -96,7 +96,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // Without a status check, an error response's body is returned as if it were
                     // the result.
                     using (var message = client.DeleteAsync(url).Result)

@@ -29,7 +29,7 @@ namespace MIVINEXManage.Service
             {
                using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // GetStringAsync rejects non-success statuses, and .Result wraps the
                     // HttpRequestException in an AggregateException.
                     string data = client.GetStringAsync(url).Result;
@@ -48,7 +48,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(url).Result;
                     _objPaperTypes = Newtonsoft.Json.JsonConvert.DeserializeObject<qc_PaperTypes>(data);
                 }
@@ -94,7 +94,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // The response status is not inspected, so a failed delete still returns the
                     // server's reply text.
                     using (var message= client.DeleteAsync(url).Result)

@@ -30,7 +30,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // Throws through .Result (as AggregateException) when the status code is not a
                     // success code.
                     string data = client.GetStringAsync(url).Result;
@@ -49,7 +49,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data= client.GetStringAsync(url).Result;
                     _objPaperVersions= Newtonsoft.Json.JsonConvert.DeserializeObject<qc_PaperVersions>(data);
                 }
@@ -98,7 +98,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // Whatever the status, the response text is passed back as the result.
                     using (var message= client.DeleteAsync(url).Result)
                         result = message.Content.ReadAsStringAsync().Result;

@@ -28,7 +28,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // A non-success status makes GetStringAsync throw, surfacing as an
                     // AggregateException via .Result.
                     string data = client.GetStringAsync(url).Result;
@@ -46,7 +46,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data= client.GetStringAsync(url).Result;
                     _objQuestionType= Newtonsoft.Json.JsonConvert.DeserializeObject<qc_QuestionType>(data);
                 }
@@ -92,7 +92,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // The delete's status code is not examined, so an error reply is returned as
                     // the result text.
                     using (var message= client.DeleteAsync(url).Result)

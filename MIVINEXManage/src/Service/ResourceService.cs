@@ -29,7 +29,7 @@ namespace MIVINEXManage.Service
                 Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/Resource/GetResourceList?gradeCode=" + Uri.EscapeDataString(gradeCode ?? "") + "&coursecode=" + Uri.EscapeDataString(coursecode ?? "") + "&keyword=" + Uri.EscapeDataString(keyword ?? "")));
                 using (var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
 
                     Task<HttpResponseMessage> hm = client.GetAsync(requestUri);
                     HttpResponseMessage message = hm.Result;

@@ -29,7 +29,7 @@ namespace MIVINEXManage.Service
                 Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetVideoSpecialList?gradeCode=" + Uri.EscapeDataString(gradeCode ?? "") + "&courseCode=" + Uri.EscapeDataString(coursecode ?? "") + "&userCode=" + Uri.EscapeDataString(userCode ?? "") + "&keyCode=" + Uri.EscapeDataString(keyCode ?? "") + "&approveState=" + Uri.EscapeDataString(approveState ?? "")));
                 using (var client = new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     Task<HttpResponseMessage> hm = client.GetAsync(requestUri);
                     HttpResponseMessage message = hm.Result;
                     // Rejects non-2xx responses with HttpRequestException before the body is
@@ -60,7 +60,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(url).Result;
                     // A JSON null body makes this null, replacing the default object.
                     _objSpecial = Newtonsoft.Json.JsonConvert.DeserializeObject<qc_VideoSpecial>(data);

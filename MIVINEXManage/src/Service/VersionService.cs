@@ -22,7 +22,7 @@ namespace MIVINEXManage.Service
             {
                 using(var client=new System.Net.Http.HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     // Fails on a non-success status. The body is returned as raw text without
                     // deserialization, so a JSON string keeps its surrounding quotes.
                     string data = client.GetStringAsync(url).Result;

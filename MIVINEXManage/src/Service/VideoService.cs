@@ -19,7 +19,7 @@ namespace MIVINEXManage.Service
                 Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetVideoList?videoTypeCode=" + videoTypeCode + "&gradeCode=" + gradeCode + "&courseCode=" + courseCode + "&videoSpecialCode=" + videoSpecialCode + "&userCode=" + userCode + "&approveState=" + approveState));
                 using (var client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     Task<HttpResponseMessage> hm = client.GetAsync(requestUri);
                     HttpResponseMessage message = hm.Result;
                     hm.Result.EnsureSuccessStatusCode();

@@ -25,7 +25,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     temp = JsonConvert.DeserializeObject<List<qc_VideoType>>(data);
                 }
@@ -45,7 +45,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
                     _objVideoType = JsonConvert.DeserializeObject<qc_VideoType>(data);
                 }
@@ -87,7 +87,7 @@ namespace MIVINEXManage.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     using (HttpResponseMessage response = client.DeleteAsync(_RestUri).Result)
                         result = response.Content.ReadAsStringAsync().Result;
                 }

@@ -25,7 +25,7 @@ namespace MIVINEXManage.Service
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/WebSchool/GetWebSchoolList?key=" + Uri.EscapeDataString(key ?? "")));
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     dt = JsonConvert.DeserializeObject<DataTable>(client.GetStringAsync(url).Result);
                 }
             });
@@ -43,7 +43,7 @@ namespace MIVINEXManage.Service
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/WebSchool/GetSingleWebSchool?schoolCode=" + Uri.EscapeDataString(schoolCode ?? "")));
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Add("Accept", "application/jsion");
+                    client.DefaultRequestHeaders.Add("Accept", "application/json");
                     school = JsonConvert.DeserializeObject<qc_webschool>(client.GetStringAsync(url).Result);
                 }
             });
