@@ -63,7 +63,7 @@ namespace MIVINEX.Common
             {
                 try
                 {
-                    using (FileStream oFileStream = new FileStream((string)fielName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write))
+                    using (FileStream oFileStream = new FileStream(fielName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write))
                     {
                         oFileStream.Seek(Offset, SeekOrigin.Begin);
                         oFileStream.Write(buffer, 0, buffer.Length);

@@ -195,7 +195,7 @@ namespace MIVINEXManage
                     VideoTypeModel.Describe = qqtxtDescirbe.Text.ToString();
                     // The sort box has no decimal places, so Value.ToString() gives a whole-number
                     // string such as "7", and the 0..100 range always fits Int16.
-                    VideoTypeModel.SortNum = (int)Convert.ToInt16(string.IsNullOrWhiteSpace(qqtxtSort.Value.ToString())?"0": qqtxtSort.Value.ToString());
+                    VideoTypeModel.SortNum = Convert.ToInt16(string.IsNullOrWhiteSpace(qqtxtSort.Value.ToString())?"0": qqtxtSort.Value.ToString());
 
                     var vtservice = new VideoTypeService();
                     result = vtservice.SaveVideoType(VideoTypeModel);
@@ -215,7 +215,7 @@ namespace MIVINEXManage
                     GradeModel.GradeCode = qqtxtKey.Text.ToString();
                     GradeModel.GradeName = qqtxtName.Text.ToString();
                     GradeModel.Descirbe = qqtxtDescirbe.Text.ToString();
-                    GradeModel.SortNum =  (int)Convert.ToInt16(string.IsNullOrWhiteSpace(qqtxtSort.Value.ToString()) ? "0" : qqtxtSort.Value.ToString());
+                    GradeModel.SortNum =  Convert.ToInt16(string.IsNullOrWhiteSpace(qqtxtSort.Value.ToString()) ? "0" : qqtxtSort.Value.ToString());
                     GradeModel.EduType = comboBoxList.SelectedValue.ToString();
                     var gservice = new GradeService();
                     result = gservice.SaveGrade(GradeModel);
@@ -230,7 +230,7 @@ namespace MIVINEXManage
                     CourseModel.CourseCode = qqtxtKey.Text.ToString();
                     CourseModel.CourseName = qqtxtName.Text.ToString();
                     CourseModel.Descirbe = qqtxtDescirbe.Text.ToString();
-                    CourseModel.SortNum = (int)Convert.ToInt16(qqtxtSort.Value.ToString());
+                    CourseModel.SortNum = Convert.ToInt16(qqtxtSort.Value.ToString());
                     var cservice = new CourseService();
                     result = cservice.SaveCourse(CourseModel);
                     if (!string.IsNullOrWhiteSpace(result))
@@ -246,7 +246,7 @@ namespace MIVINEXManage
                     // Convert throws.
                     if (qqtxtKey.Text == "") KnowledgeModel.ID = 0;
                     else KnowledgeModel.ID = Convert.ToInt64(qqtxtKey.Text);
-                    KnowledgeModel.SortNum = (int)Convert.ToInt16(qqtxtSort.Value.ToString());
+                    KnowledgeModel.SortNum = Convert.ToInt16(qqtxtSort.Value.ToString());
                     var kservice = new KnowLedgeService();
                     result = kservice.SaveKnowledge(KnowledgeModel);
                     if (!string.IsNullOrWhiteSpace(result))
@@ -306,7 +306,7 @@ namespace MIVINEXManage
                     EducationTypeModel.typeCode = qqtxtKey.Text.ToString();
                     EducationTypeModel.typeName = qqtxtName.Text.ToString();
                     EducationTypeModel.Describe = qqtxtDescirbe.Text.ToString();
-                    EducationTypeModel.SortNum = (int)Convert.ToInt16(qqtxtSort.Value.ToString());
+                    EducationTypeModel.SortNum = Convert.ToInt16(qqtxtSort.Value.ToString());
                     EducationTypeModel.UpdateDate = System.DateTime.Now;
                     EducationTypeModel.CreateDate = System.DateTime.Now;
                     EducationTypeModel.UpdatePerson = PubClass.InstanceUser.UserCode;

@@ -422,7 +422,7 @@ namespace MIVINEXManage
                 long totalBytes = 0;
                 Byte[] by = new Byte[1024];
 
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalBytes = osize + totalBytes;
@@ -433,7 +433,7 @@ namespace MIVINEXManage
                     {
                         prog.Value = (int)totalBytes;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                 }
                 so.Close();
                 st.Close();
