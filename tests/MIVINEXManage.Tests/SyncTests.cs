@@ -18,15 +18,15 @@ namespace MIVINEXManage.Tests
             Ui.SignInAs("teacher");
         }
 
+        /// <summary>The SOAP client and identity that FormUpVideo and FormDownFile use.</summary>
         private static SyncWebServiceSoapClient Client()
         {
-            var binding = new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
-            return new SyncWebServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(APP.BaseUrl + "SyncWebService.asmx"));
+            return (SyncWebServiceSoapClient)typeof(FormUpVideo).GetMethod("CreateClient", Ui.Any).Invoke(null, null);
         }
 
         private static Identify Me()
         {
-            return new Identify { UserCode = "T001", PassWord = "" };
+            return (Identify)typeof(FormUpVideo).GetMethod("CreateIdentify", Ui.Any).Invoke(null, null);
         }
 
         /// <summary>A file of a few chunks, under a new name.</summary>

@@ -14,7 +14,7 @@ namespace MIVINEXManage.Tests
     /// <summary>Drives the program's forms as a user would, and answers their message boxes.</summary>
     public static class Ui
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         /// <summary>
         /// Runs act as a user's click. Every message box it shows is read and answered with
