@@ -256,7 +256,6 @@ namespace MIVINEXManage
                 return;
             }
             Uri requestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostStarTeacher"));
-            string jsonCourse = Newtonsoft.Json.JsonConvert.SerializeObject(_objTeacher);
 
             // The request body comes from DataContractJsonSerializer, so member names and the
             // "\/Date(...)\/" date form follow data-contract rules.

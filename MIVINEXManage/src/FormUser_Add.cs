@@ -244,7 +244,6 @@ namespace MIVINEXManage
                 return;
             }
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/WebSchool/PostSchoolTeacher"));
-            string stu = Newtonsoft.Json.JsonConvert.SerializeObject(_objTeacher);
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(schoolTeacher));
             MemoryStream ms = new MemoryStream();
             serializer.WriteObject(ms, _objTeacher);

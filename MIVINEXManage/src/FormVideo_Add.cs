@@ -279,7 +279,6 @@ namespace MIVINEXManage
                 this._objVideo.VideoAbstruct = "";
             }
             String url = String.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostVideo");
-            String data = JsonConvert.SerializeObject(this._objVideo);
             // The body is written by DataContractJsonSerializer, so DateTime fields go out in its
             // "\/Date(...)\/" form.
             var js = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_Video));
@@ -334,7 +333,6 @@ namespace MIVINEXManage
             this._objVideo.IsRecommand = this.qqIsRecommandCheck.Checked ? 1 : 0;
 
             String url = String.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostVideo");
-            String data = JsonConvert.SerializeObject(this._objVideo);
             var js = new DataContractJsonSerializer(typeof(MIVINEXModels.qc_Video));
             MemoryStream reqStream = new MemoryStream();
             js.WriteObject(reqStream, this._objVideo);

@@ -116,7 +116,6 @@ namespace MIVINEXManage
             // .Result as an AggregateException without a log entry, and any HTTP status returns
             // its body text.
             Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostPaper"));
-            string SerializeObject = JsonConvert.SerializeObject(_objPaper);
             // The body is built by DataContractJsonSerializer, so field names and dates follow its
             // rules, not Json.NET's. Dates are written as "\/Date(milliseconds)\/".
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(qc_Papers));
@@ -150,7 +149,6 @@ namespace MIVINEXManage
             LogHelper.Logger("DeletePaper", "删除专辑信息", ErrorHandle.Throw, () =>
             {
                 Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeletePaper?id=" + id + ""));
-                string SerializeObject = JsonConvert.SerializeObject(id);
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(string));
                 MemoryStream ms = new MemoryStream();
                 serializer.WriteObject(ms, id);

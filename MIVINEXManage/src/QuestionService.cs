@@ -50,7 +50,6 @@ namespace MIVINEXManage
             // DataContractJsonSerializer, and the response text is returned whatever the HTTP
             // status.
             Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostQuestion"));
-            string SerializeObject = JsonConvert.SerializeObject(_objQuestion);
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(qc_Questions));
             MemoryStream ms = new MemoryStream();
             serializer.WriteObject(ms, _objQuestion);
@@ -111,7 +110,6 @@ namespace MIVINEXManage
             LogHelper.Logger("DeleteQuestion", "删除试题信息", ErrorHandle.Throw, () =>
             {
                 Uri address = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteQuestion?id=" + id + ""));
-                string SerializeObject = JsonConvert.SerializeObject(id);
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(string));
                 MemoryStream ms = new MemoryStream();
                 serializer.WriteObject(ms, id);

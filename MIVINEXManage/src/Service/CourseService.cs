@@ -69,7 +69,6 @@ namespace MIVINEXManage.Service
         {
 
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostCourse"));
-            var data = JsonConvert.SerializeObject(_objCourse);
             // The body sent comes from DataContractJsonSerializer, so member names and dates
             // follow data-contract rules rather than Json.NET's.
             var serializer = new DataContractJsonSerializer(typeof(qc_Course));

@@ -32,13 +32,13 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     var response = client.GetAsync(_RestUri);
-                    using (var json = response.Result)
+                    using (var message = response.Result)
                     {
                         // A non-2xx status throws HttpRequestException here, so an error page never
                         // reaches the DataTable converter.
                         response.Result.EnsureSuccessStatusCode();
 
-                        string data = json.Content.ReadAsStringAsync().Result;
+                        string data = message.Content.ReadAsStringAsync().Result;
                         // Json.NET's DataTable conversion expects a JSON array of flat objects; each
                         // object becomes a row and its property names become columns.
                         tempList = JsonConvert.DeserializeObject<DataTable>(data);
@@ -82,7 +82,6 @@ namespace MIVINEXManage.Service
             {
 
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostDirect"));
-                var data = JsonConvert.SerializeObject(_objDirect);
                 var serializer = new DataContractJsonSerializer(typeof(qc_Direct));
                 var ms = new MemoryStream();
                 serializer.WriteObject(ms, _objDirect);
@@ -117,7 +116,6 @@ namespace MIVINEXManage.Service
             {
                 // status is "1" when the caller omits it.
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditDirect?ids=" + Uri.EscapeDataString(string.Join(",", ids)) + "&status=" + status));
-                var data = JsonConvert.SerializeObject(ids);
                 var serializer = new DataContractJsonSerializer(typeof(string[]));
                 var ms = new MemoryStream();
                 // The ids go in the JSON body as an array, e.g. {"a","b"} is written as ["a","b"].
@@ -147,7 +145,6 @@ namespace MIVINEXManage.Service
             {
                 // id is appended to the query unescaped.
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteDirect?id=" + id));
-                var data = JsonConvert.SerializeObject(id);
                 var serializer = new DataContractJsonSerializer(typeof(string));
                 var ms = new MemoryStream();
                 serializer.WriteObject(ms, id);

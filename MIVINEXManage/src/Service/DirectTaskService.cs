@@ -31,13 +31,13 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     var response = client.GetAsync(_RestUri);
-                    using (var json = response.Result)
+                    using (var message = response.Result)
                     {
                         // A non-2xx status throws HttpRequestException here, before the body is
                         // parsed.
                         response.Result.EnsureSuccessStatusCode();
 
-                        string data = json.Content.ReadAsStringAsync().Result;
+                        string data = message.Content.ReadAsStringAsync().Result;
                         // Expects a JSON array of flat objects; property names become the table's
                         // columns.
                         tempList = JsonConvert.DeserializeObject<DataTable>(data);
@@ -81,7 +81,6 @@ namespace MIVINEXManage.Service
             {
 
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostDirectTask"));
-                var data = JsonConvert.SerializeObject(_objDirectTask);
                 var serializer = new DataContractJsonSerializer(typeof(qc_DirectTask));
                 var ms = new MemoryStream();
                 serializer.WriteObject(ms, _objDirectTask);
@@ -115,7 +114,6 @@ namespace MIVINEXManage.Service
             LogHelper.Logger("DirectTaskService", "审核直播课题", ErrorHandle.Throw, () =>
             {
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditDirectTask?ids=" + Uri.EscapeDataString(string.Join(",", ids))));
-                var data = JsonConvert.SerializeObject(ids);
                 var serializer = new DataContractJsonSerializer(typeof(string[]));
                 var ms = new MemoryStream();
                 // The ids go in the JSON body as an array, e.g. ["a","b"].
@@ -144,7 +142,6 @@ namespace MIVINEXManage.Service
             {
                 // id is appended to the query unescaped.
                 var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteDirectTask?id=" + id));
-                var data = JsonConvert.SerializeObject(id);
                 var serializer = new DataContractJsonSerializer(typeof(string));
                 var ms = new MemoryStream();
                 serializer.WriteObject(ms, id);

@@ -66,7 +66,6 @@ namespace MIVINEXManage.Service
         {
             
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostEducationType"));
-            var data = JsonConvert.SerializeObject(_objGrade);
             // The posted body uses data-contract JSON rules, not Json.NET's.
             var serializer = new DataContractJsonSerializer(typeof(qc_educationtype));
             var ms = new MemoryStream();

@@ -43,7 +43,6 @@ namespace MIVINEXManage.Service
         public bool SaveGradeCourse(qc_gradecourse _objGradeCourse)
         {
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostGradeCourse"));
-            var data = JsonConvert.SerializeObject(_objGradeCourse);
             var serializer = new DataContractJsonSerializer(typeof(qc_gradecourse));
             var ms = new MemoryStream();
             serializer.WriteObject(ms, _objGradeCourse);

@@ -60,7 +60,6 @@ namespace MIVINEXManage.Service
             //此处访问接口，实现数据持久化操作
 
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostGrade"));
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_objGrade);
             System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(qc_Grade));
             System.IO.MemoryStream mstream = new System.IO.MemoryStream();
             dcjsonSeri.WriteObject(mstream, _objGrade);

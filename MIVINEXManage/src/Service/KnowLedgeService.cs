@@ -62,7 +62,6 @@ namespace MIVINEXManage.Service
         {
             //此处访问接口，实现数据持久化操作
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostKnowledge"));
-            string json = JsonConvert.SerializeObject(_objKnowledge);
             // The body is produced by DataContractJsonSerializer, so member names and formats
             // follow data-contract rules, not Newtonsoft settings.
             DataContractJsonSerializer dcjsonSeri = new DataContractJsonSerializer(typeof(qc_Knowledge));

@@ -60,7 +60,6 @@ namespace MIVINEXManage.Service
         public string SavePaperTypes(qc_PaperTypes _objPaperTypes)
         {
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostPaperTypes"));
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_objPaperTypes);
             // The request body is the data-contract JSON of the object, written by this
             // serializer.
             System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(qc_PaperTypes));

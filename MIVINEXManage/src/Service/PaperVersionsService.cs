@@ -64,7 +64,6 @@ namespace MIVINEXManage.Service
             //此处访问接口，实现数据持久化操作
 
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostPaperVersions"));
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_objPaperVersions);
             // The posted JSON comes from DataContractJsonSerializer, so its member naming and date
             // format are the data-contract ones.
             System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(qc_PaperVersions));

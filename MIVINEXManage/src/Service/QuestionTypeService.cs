@@ -60,7 +60,6 @@ namespace MIVINEXManage.Service
         { 
            
             Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostQuestionTypes"));
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_objQuestionType);
             // The body is what this data-contract serializer writes for the object.
             System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(qc_QuestionType));
             System.IO.MemoryStream mstream = new System.IO.MemoryStream();

@@ -58,7 +58,6 @@ namespace MIVINEXManage.Service
                 // resourceCode goes into the query string unescaped. A null code sends an empty
                 // value.
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/Resource/DeleteResource?resourceCode=" + resourceCode));
-                string json = Newtonsoft.Json.JsonConvert.SerializeObject(resourceCode);
                 System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(string));
                 MemoryStream mstream = new System.IO.MemoryStream();
                 dcjsonSeri.WriteObject(mstream, resourceCode);

@@ -80,7 +80,6 @@ namespace MIVINEXManage.Service
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostVideoSpecial"));
                 // The posted body comes from DataContractJsonSerializer, not from this Newtonsoft
                 // string.
-                string json = Newtonsoft.Json.JsonConvert.SerializeObject(_objSpecial);
                 System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(qc_VideoSpecial));
                 System.IO.MemoryStream mstream = new System.IO.MemoryStream();
                 dcjsonSeri.WriteObject(mstream, _objSpecial);
@@ -116,7 +115,6 @@ namespace MIVINEXManage.Service
             {
                 // status defaults to "0".
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/AuditSpecial?ids=" + Uri.EscapeDataString(string.Join(",", ids)) + "&status=" + status));
-                string json = Newtonsoft.Json.JsonConvert.SerializeObject(ids);
                 System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(string[]));
                 MemoryStream mstream = new System.IO.MemoryStream();
                 // The id array is written as a JSON array of strings, e.g. { "a1", "b2" } becomes
@@ -151,7 +149,6 @@ namespace MIVINEXManage.Service
             {
                 // id is appended to the query unescaped. A null id sends an empty id value.
                 Uri url = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/DeleteSpecial?id=" + id));
-                string json = Newtonsoft.Json.JsonConvert.SerializeObject(id);
                 System.Runtime.Serialization.Json.DataContractJsonSerializer dcjsonSeri = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(string));
                 MemoryStream mstream = new System.IO.MemoryStream();
                 dcjsonSeri.WriteObject(mstream, id);
