@@ -107,23 +107,23 @@ namespace MIVINEXManage
                 else
                 {
 
-                    UserService User = new UserService();
+                    UserService userService = new UserService();
                     MyUser user = new MyUser();
                     user.UserCode = PubClass.InstanceUser.UserCode;
                     user.UserName = PubClass.InstanceUser.UserName;
                     user.OldPass = oldpasswordtext;
                     user.NewPass = newpassword;
-                    string result = User.ChangePassword(user);
-                    dynamic data2 = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonResult>(result);
+                    string result = userService.ChangePassword(user);
+                    JsonResult reply = Newtonsoft.Json.JsonConvert.DeserializeObject<JsonResult>(result);
                     // Only the exact message "ok" counts as success. Any other server message is
                     // shown to the user as it is.
-                    if (data2.message == "ok")
+                    if (reply.message == "ok")
                     {
                         MessageBox.Show("修改密码成功！");
                     }
                     else
                     {
-                        MessageBox.Show(data2.message);
+                        MessageBox.Show(reply.message);
                     }
                 }
             }

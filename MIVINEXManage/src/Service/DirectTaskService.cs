@@ -54,7 +54,7 @@ namespace MIVINEXManage.Service
         /// <returns></returns>
         public qc_DirectTask GetSingleDirectTask(string taskCode)
         {
-            qc_DirectTask _objSpecial = new qc_DirectTask();
+            qc_DirectTask _objDirectTask = new qc_DirectTask();
             // taskCode becomes a path segment, so it must not contain '/' or '?'.
             Uri _RestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetSingleDirectTask/" + taskCode));
             LogHelper.Logger("DirectTaskService", "获取专辑信息", ErrorHandle.Throw, () =>
@@ -63,10 +63,10 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
-                    _objSpecial = JsonConvert.DeserializeObject<qc_DirectTask>(data);
+                    _objDirectTask = JsonConvert.DeserializeObject<qc_DirectTask>(data);
                 }
             });
-            return _objSpecial;
+            return _objDirectTask;
         }
         /// <summary>
         /// 保存直播课题信息

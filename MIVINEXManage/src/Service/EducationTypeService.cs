@@ -43,7 +43,7 @@ namespace MIVINEXManage.Service
         /// <returns></returns>
         public qc_educationtype GetSingleEducationType(string pCode)
         {
-            qc_educationtype _objGrade = new qc_educationtype();
+            qc_educationtype _objEducationType = new qc_educationtype();
             // pCode is placed in the query unescaped, so it must not contain '&', '#' or spaces.
             Uri _RestUri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/GetEducationTypeSingle?keyCode=" + pCode));
             LogHelper.Logger("EducationTypeService", "获取年级信息", ErrorHandle.Throw, () =>
@@ -52,24 +52,24 @@ namespace MIVINEXManage.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     string data = client.GetStringAsync(_RestUri).Result;
-                    _objGrade = JsonConvert.DeserializeObject<qc_educationtype>(data);
+                    _objEducationType = JsonConvert.DeserializeObject<qc_educationtype>(data);
                 }
             });
-            return _objGrade;
+            return _objEducationType;
         }
         /// <summary>
         /// 保存教育类型信息
         /// </summary>
-        /// <param name="_objGrade"></param>
+        /// <param name="_objEducationType"></param>
         /// <returns></returns>
-        public string SaveEducationType(qc_educationtype _objGrade)
+        public string SaveEducationType(qc_educationtype _objEducationType)
         {
             
             var uri = new Uri(string.Format("{0}{1}", APP.BaseUrl, "api/client/home/PostEducationType"));
             // The posted body uses data-contract JSON rules, not Json.NET's.
             var serializer = new DataContractJsonSerializer(typeof(qc_educationtype));
             var ms = new MemoryStream();
-            serializer.WriteObject(ms, _objGrade);
+            serializer.WriteObject(ms, _objEducationType);
             // Rewind so the content is read from the start; otherwise an empty body is posted.
             ms.Position = 0;
 
